@@ -74,6 +74,15 @@ namespace ReportSystem
                     ContractUrl = tmpHashtable["ContractUrl"].ToString();
 
                 }
+                if (tmpHashtable.Contains("typeNode"))
+                {
+                    typeNode = tmpHashtable["typeNode"].ToString();
+                }
+                // Fund pools, key to display name, in key order.
+                foreach (DictionaryEntry pool in new SortedList(config.GetSection("FundPools")))
+                {
+                    fundPools[pool.Key.ToString()] = pool.Value.ToString();
+                }
             }
             catch (Exception ex)
             {

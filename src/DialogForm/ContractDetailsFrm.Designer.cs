@@ -3,7 +3,7 @@ using ReportSystem.ReportControl.MebsReports;
 
 namespace ReportSystem.DialogForm
 {
-    public class ContractDetailsFrm : GnntDIYForm.MyForm
+    public class ContractDetailsFrm : ZenvovelDIYForm.MyForm
     {
         private ReportForm reportForm;
         private long TradeNO;

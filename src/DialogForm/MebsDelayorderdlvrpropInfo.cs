@@ -9,6 +9,8 @@ using ZenvovelDIYForm;
 using OwnDrawControl.Zenvovel.Control.MyDataGridView;
 using OwnDrawControl.Zenvovel.Control.MyPanel;
 using ReportProtocol.Zenvovel.VO;
+using ReportResponseVO = ReportProtocol.Zenvovel.VO.ReportResponseVO;
+using ReportResultCollectionVO = ReportProtocol.Zenvovel.VO.ReportResultCollectionVO;
 using ReportService.Service;
 using ReportService.VO;
 using ReportSystem.Handle;

@@ -5,17 +5,17 @@ using System.Text;
 using System.Data;
 using System.Windows.Forms;
 using ReportSystem.ReportControl;
-using OwnDrawControl.Gnnt.Control.MyDataGridView;
+using OwnDrawControl.Zenvovel.Control.MyDataGridView;
 using ReportSystem.VO;
 using System.Drawing;
 using SYSCommon.Library;
 using ReportSystem.Library;
 using UtilFile.INI;
 using UtilCommon;
-using OwnDrawControl.Gnnt.Control.MyScrollH;
-using OwnDrawControl.Gnnt.Control.MyScrollV;
+using OwnDrawControl.Zenvovel.Control.MyScrollH;
+using OwnDrawControl.Zenvovel.Control.MyScrollV;
 using ReportService;
-using OwnDrawControl.Gnnt.Control.MyPanel;
+using OwnDrawControl.Zenvovel.Control.MyPanel;
 
 namespace ReportSystem.Handle
 {

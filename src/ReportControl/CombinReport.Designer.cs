@@ -1,9 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using OwnDrawControl.Gnnt.Control.MyPanel;
-using OwnDrawControl.Gnnt.Control.MyButton;
-using OwnDrawControl.Gnnt.Control.MyGroupBox;
+using OwnDrawControl.Zenvovel.Control.MyPanel;
+using OwnDrawControl.Zenvovel.Control.MyButton;
+using OwnDrawControl.Zenvovel.Control.MyGroupBox;
 using OwnDrawControl;
 
 namespace ReportSystem.ReportControl
@@ -77,10 +77,10 @@ namespace ReportSystem.ReportControl
         private Label lbQuoteSpace;
         private Label lbIssueSpace;
         private Label lbSaleSpace;
-        private GnntButton btnSelectNone;
-        private GnntButton btnSelectAll;
-        private GnntButton btnExport;
-        private GnntButton btnQuery;
+        private ZenvovelButton btnSelectNone;
+        private ZenvovelButton btnSelectAll;
+        private ZenvovelButton btnExport;
+        private ZenvovelButton btnQuery;
         private MyPanel pnlMebs;
         private MyCheckBox chbMebsOrderInfoReport;
         private MyCheckBox chbMebsTradeDetailInfoReport;
@@ -133,8 +133,8 @@ namespace ReportSystem.ReportControl
         /// </summary>
         private void InitializeComponent()
         {
-            this.pnlData = new OwnDrawControl.Gnnt.Control.MyPanel.MyPanel();
-            this.PnlSale = new OwnDrawControl.Gnnt.Control.MyPanel.MyPanel();
+            this.pnlData = new OwnDrawControl.Zenvovel.Control.MyPanel.MyPanel();
+            this.PnlSale = new OwnDrawControl.Zenvovel.Control.MyPanel.MyPanel();
             this.chbSaleOrderInfoReport = new OwnDrawControl.MyCheckBox();
             this.chbSaleTradeDetailInfoReport = new OwnDrawControl.MyCheckBox();
             this.chbSaleHoldSumInfoReport = new OwnDrawControl.MyCheckBox();
@@ -152,10 +152,10 @@ namespace ReportSystem.ReportControl
             this.chbSaleCommodityTransferInfoReport = new OwnDrawControl.MyCheckBox();
             this.chbSaleFundsInfoReport = new OwnDrawControl.MyCheckBox();
             this.lbSale = new System.Windows.Forms.Label();
-            this.pnlFinance = new OwnDrawControl.Gnnt.Control.MyPanel.MyPanel();
+            this.pnlFinance = new OwnDrawControl.Zenvovel.Control.MyPanel.MyPanel();
             this.chbFinanceFundsDetailReport = new OwnDrawControl.MyCheckBox();
             this.lbFinance = new System.Windows.Forms.Label();
-            this.pnlQuote = new OwnDrawControl.Gnnt.Control.MyPanel.MyPanel();
+            this.pnlQuote = new OwnDrawControl.Zenvovel.Control.MyPanel.MyPanel();
             this.chbQuoteOrderInfoReport = new OwnDrawControl.MyCheckBox();
             this.chbQuoteTradeDetailInfoReport = new OwnDrawControl.MyCheckBox();
             this.chbQuoteDeliveryInfoReport = new OwnDrawControl.MyCheckBox();
@@ -163,7 +163,7 @@ namespace ReportSystem.ReportControl
             this.chbQuoteHoldDetailInfoReport = new OwnDrawControl.MyCheckBox();
             this.lbQuote = new System.Windows.Forms.Label();
             this.lbIssue = new System.Windows.Forms.Label();
-            this.pnlIssue = new OwnDrawControl.Gnnt.Control.MyPanel.MyPanel();
+            this.pnlIssue = new OwnDrawControl.Zenvovel.Control.MyPanel.MyPanel();
             this.chbIssueOrderInfoReport = new OwnDrawControl.MyCheckBox();
             this.chbIssueTradeDetailInfoReport = new OwnDrawControl.MyCheckBox();
             this.chbIssueHoldSumInfoReport = new OwnDrawControl.MyCheckBox();
@@ -183,11 +183,11 @@ namespace ReportSystem.ReportControl
             this.pnlFilter = new System.Windows.Forms.Panel();
             this.dtpEnd = new System.Windows.Forms.DateTimePicker();
             this.dtpStart = new System.Windows.Forms.DateTimePicker();
-            this.btnSelectNone = new OwnDrawControl.Gnnt.Control.MyButton.GnntButton();
-            this.btnSelectAll = new OwnDrawControl.Gnnt.Control.MyButton.GnntButton();
-            this.btnExport = new OwnDrawControl.Gnnt.Control.MyButton.GnntButton();
-            this.btnQuery = new OwnDrawControl.Gnnt.Control.MyButton.GnntButton();
-            this.gbTimeFilter = new OwnDrawControl.Gnnt.Control.MyGroupBox.MyGroupBox();
+            this.btnSelectNone = new OwnDrawControl.Zenvovel.Control.MyButton.ZenvovelButton();
+            this.btnSelectAll = new OwnDrawControl.Zenvovel.Control.MyButton.ZenvovelButton();
+            this.btnExport = new OwnDrawControl.Zenvovel.Control.MyButton.ZenvovelButton();
+            this.btnQuery = new OwnDrawControl.Zenvovel.Control.MyButton.ZenvovelButton();
+            this.gbTimeFilter = new OwnDrawControl.Zenvovel.Control.MyGroupBox.MyGroupBox();
             this.rabThreeMonth = new System.Windows.Forms.RadioButton();
             this.rabMonth = new System.Windows.Forms.RadioButton();
             this.rabLastMonth = new System.Windows.Forms.RadioButton();
@@ -200,7 +200,7 @@ namespace ReportSystem.ReportControl
             this.lbQuoteSpace = new System.Windows.Forms.Label();
             this.lbFinanceSpace = new System.Windows.Forms.Label();
             this.lbSaleSpace = new System.Windows.Forms.Label();
-            this.pnlMebs = new OwnDrawControl.Gnnt.Control.MyPanel.MyPanel();
+            this.pnlMebs = new OwnDrawControl.Zenvovel.Control.MyPanel.MyPanel();
             this.chbMebsFundsInfoReport = new OwnDrawControl.MyCheckBox();
             this.chbMebsDlvrholddetailInfoReport = new OwnDrawControl.MyCheckBox();
             this.chbMebsOrderInfoReport = new OwnDrawControl.MyCheckBox();
@@ -210,7 +210,7 @@ namespace ReportSystem.ReportControl
             this.chbMebsHoldDetailInfoReport = new OwnDrawControl.MyCheckBox();
             this.lbMebs = new System.Windows.Forms.Label();
             this.lbMebsSpace = new System.Windows.Forms.Label();
-            this.PnlReact = new OwnDrawControl.Gnnt.Control.MyPanel.MyPanel();
+            this.PnlReact = new OwnDrawControl.Zenvovel.Control.MyPanel.MyPanel();
             this.chbReactOrderInfoReport = new OwnDrawControl.MyCheckBox();
             this.chbReactTradeDetailInfoReport = new OwnDrawControl.MyCheckBox();
             this.chbReactDeliveryInfoReport = new OwnDrawControl.MyCheckBox();
@@ -218,9 +218,9 @@ namespace ReportSystem.ReportControl
             this.chbReactHoldDetailInfoReport = new OwnDrawControl.MyCheckBox();
             this.lbReact = new System.Windows.Forms.Label();
             this.lbReactSpace = new System.Windows.Forms.Label();
-            this.AllPanel = new OwnDrawControl.Gnnt.Control.MyPanel.MyPanel();
+            this.AllPanel = new OwnDrawControl.Zenvovel.Control.MyPanel.MyPanel();
             this.lbDirectsellSpace = new System.Windows.Forms.Label();
-            this.PnlDirectsell = new OwnDrawControl.Gnnt.Control.MyPanel.MyPanel();
+            this.PnlDirectsell = new OwnDrawControl.Zenvovel.Control.MyPanel.MyPanel();
             this.chbDirectsellFundsInfoReport = new OwnDrawControl.MyCheckBox();
             this.chbDirectsellDlvrholddetailInfoReport = new OwnDrawControl.MyCheckBox();
             this.chbDirectsellOrderInfoReport = new OwnDrawControl.MyCheckBox();

@@ -1,6 +1,6 @@
 namespace ReportSystem.ReportControl
 {
-    using OwnDrawControl.Gnnt.Control.MyTabControl;
+    using OwnDrawControl.Zenvovel.Control.MyTabControl;
     using System;
     using System.ComponentModel;
     using System.Drawing;
@@ -157,7 +157,7 @@ namespace ReportSystem.ReportControl
         private void InitializeComponent()
         {
             this.dataFilter = new DataFilter();
-            tabControl = new OwnDrawControl.Gnnt.Control.MyTabControl.TabControlEx();
+            tabControl = new OwnDrawControl.Zenvovel.Control.MyTabControl.TabControlEx();
             base.SuspendLayout();
             // this.dataFilter
             this.dataFilter.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(53)))), ((int)(((byte)(53)))), ((int)(((byte)(53)))));
@@ -185,7 +185,7 @@ namespace ReportSystem.ReportControl
             this.tabControl.SelectImage = null;
             this.tabControl.Size = new System.Drawing.Size(1056, 686);
             this.tabControl.SlopeDis = ((short)(0));
-            this.tabControl.Style = OwnDrawControl.Gnnt.Control.MyTabControl.StyleEnum.LooseFitting;
+            this.tabControl.Style = OwnDrawControl.Zenvovel.Control.MyTabControl.StyleEnum.LooseFitting;
             this.tabControl.TabHeaderBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(251)))), ((int)(((byte)(251)))), ((int)(((byte)(251)))));
             this.tabControl.TabHeaderForeColor = System.Drawing.Color.Black;
             this.tabControl.TabHeaderSelectedBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(238)))), ((int)(((byte)(238)))), ((int)(((byte)(238)))));

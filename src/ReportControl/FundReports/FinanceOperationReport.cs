@@ -8,7 +8,7 @@ using SYSCommon.Library;
 
 namespace ReportSystem.ReportControl.FundReports
 {
-    public partial class FinanceOperationReport : ReportSystem.VO.SubReportsAbstract
+    public partial class FinanceOperationReport : ReportSystem.ReportControl.SubReportsAbstract
     {
         public FinanceOperationReport()
         {

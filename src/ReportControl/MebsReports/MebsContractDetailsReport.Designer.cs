@@ -22,7 +22,7 @@ namespace ReportSystem.ReportControl.MebsReports
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle2 = new System.Windows.Forms.DataGridViewCellStyle();
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle3 = new System.Windows.Forms.DataGridViewCellStyle();
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle4 = new System.Windows.Forms.DataGridViewCellStyle();
-            this.dgvMebsContractDetailReport = new OwnDrawControl.Gnnt.Control.MyDataGridView.MyDataGridView();
+            this.dgvMebsContractDetailReport = new OwnDrawControl.Zenvovel.Control.MyDataGridView.MyDataGridView();
             this.cmsMebsContractDetailReport = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.folderBrowserDialog1 = new System.Windows.Forms.FolderBrowserDialog();
             ((System.ComponentModel.ISupportInitialize)(this.dgvMebsContractDetailReport)).BeginInit();
@@ -99,7 +99,7 @@ namespace ReportSystem.ReportControl.MebsReports
 
         #endregion
 
-        private OwnDrawControl.Gnnt.Control.MyDataGridView.MyDataGridView dgvMebsContractDetailReport;
+        private OwnDrawControl.Zenvovel.Control.MyDataGridView.MyDataGridView dgvMebsContractDetailReport;
         private System.Windows.Forms.ContextMenuStrip cmsMebsContractDetailReport;
         private System.Windows.Forms.FolderBrowserDialog folderBrowserDialog1;
     }

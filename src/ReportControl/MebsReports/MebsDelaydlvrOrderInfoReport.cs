@@ -6,12 +6,12 @@ using System.Drawing;
 using System.Windows.Forms;
 using SYSCommon;
 
-using OwnDrawControl.Gnnt.Control.MyDataGridView;
+using OwnDrawControl.Zenvovel.Control.MyDataGridView;
 using SYSCommon.Library;
 
-using ReportProtocol.Gnnt.VO.ReportResponseVO;
-using ReportProtocol.Gnnt.VO.ReportResultCollectionVO;
-using ReportProtocol.Gnnt.VO.ReportResultVO;
+using ReportProtocol.Zenvovel.VO.ReportResponseVO;
+using ReportProtocol.Zenvovel.VO.ReportResultCollectionVO;
+using ReportProtocol.Zenvovel.VO.ReportResultVO;
 using ReportService.VO;
 using ReportSystem.DialogForm;
 using ReportSystem.Handle;
@@ -399,7 +399,7 @@ namespace ReportSystem.ReportControl.MebsReports
         {
             this.components = new System.ComponentModel.Container();
             this.lbDelaydlvrOrder = new System.Windows.Forms.Label();
-            this.dgvMebsDelaydlvrOrderInfoReport = new OwnDrawControl.Gnnt.Control.MyDataGridView.MyDataGridViewPage();
+            this.dgvMebsDelaydlvrOrderInfoReport = new OwnDrawControl.Zenvovel.Control.MyDataGridView.MyDataGridViewPage();
             this.cmsMebsDelaydlvrOrderInfoReport = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.SuspendLayout();
             // 

@@ -5,11 +5,11 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 
-using OwnDrawControl.Gnnt.Control.MyDataGridView;
+using OwnDrawControl.Zenvovel.Control.MyDataGridView;
 using SYSCommon.Library;
 
-using ReportProtocol.Gnnt.VO.ReportResponseVO;
-using ReportProtocol.Gnnt.VO.ReportResultCollectionVO;
+using ReportProtocol.Zenvovel.VO.ReportResponseVO;
+using ReportProtocol.Zenvovel.VO.ReportResultCollectionVO;
 using ReportService.VO;
 using ReportSystem.Handle;
 using ReportSystem.Library;
@@ -226,7 +226,7 @@ namespace ReportSystem.ReportControl.MebsReports
         {
             this.components = new System.ComponentModel.Container();
             this.lbDelayorderdlvrprop = new System.Windows.Forms.Label();
-            this.dgvDelayorderdlvrpropInfoReport = new OwnDrawControl.Gnnt.Control.MyDataGridView.MyDataGridViewPage();
+            this.dgvDelayorderdlvrpropInfoReport = new OwnDrawControl.Zenvovel.Control.MyDataGridView.MyDataGridViewPage();
             this.cmsMebsDelayorderdlvrpropInfoReport = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.SuspendLayout();
             // 

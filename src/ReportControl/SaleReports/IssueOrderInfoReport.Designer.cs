@@ -30,7 +30,7 @@ namespace ReportSystem.ReportControl.SaleReports
         {
             this.components = new System.ComponentModel.Container();
             this.cmsIssueOrderInfoReport = new System.Windows.Forms.ContextMenuStrip(this.components);
-            this.dgvIssueOrderInfoReport = new OwnDrawControl.Gnnt.Control.MyDataGridView.MyDataGridViewPage();
+            this.dgvIssueOrderInfoReport = new OwnDrawControl.Zenvovel.Control.MyDataGridView.MyDataGridViewPage();
             this.lbOrder = new System.Windows.Forms.Label();
             this.SuspendLayout();
             // 
@@ -79,7 +79,7 @@ namespace ReportSystem.ReportControl.SaleReports
 
         #endregion
 
-        private OwnDrawControl.Gnnt.Control.MyDataGridView.MyDataGridViewPage dgvIssueOrderInfoReport;
+        private OwnDrawControl.Zenvovel.Control.MyDataGridView.MyDataGridViewPage dgvIssueOrderInfoReport;
         private System.Windows.Forms.ContextMenuStrip cmsIssueOrderInfoReport;
         private System.Windows.Forms.Label lbOrder;
     }

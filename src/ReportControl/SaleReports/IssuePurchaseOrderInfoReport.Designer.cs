@@ -30,7 +30,7 @@ namespace ReportSystem.ReportControl.SaleReports
         {
             this.components = new System.ComponentModel.Container();
             this.cmsIssuePurchaseOrderInfoReport = new System.Windows.Forms.ContextMenuStrip(this.components);
-            this.dgvIssuePurchaseOrderInfoReport = new OwnDrawControl.Gnnt.Control.MyDataGridView.MyDataGridViewPage();
+            this.dgvIssuePurchaseOrderInfoReport = new OwnDrawControl.Zenvovel.Control.MyDataGridView.MyDataGridViewPage();
             this.lbPurchaseOrder = new System.Windows.Forms.Label();
             this.SuspendLayout();
             // 
@@ -80,7 +80,7 @@ namespace ReportSystem.ReportControl.SaleReports
 
         #endregion
 
-        private OwnDrawControl.Gnnt.Control.MyDataGridView.MyDataGridViewPage dgvIssuePurchaseOrderInfoReport;
+        private OwnDrawControl.Zenvovel.Control.MyDataGridView.MyDataGridViewPage dgvIssuePurchaseOrderInfoReport;
         private System.Windows.Forms.ContextMenuStrip cmsIssuePurchaseOrderInfoReport;
         private System.Windows.Forms.Label lbPurchaseOrder;
     }

@@ -2,13 +2,13 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
-using OwnDrawControl.Gnnt.Control.MyDataGridView;
+using OwnDrawControl.Zenvovel.Control.MyDataGridView;
 using ReportService.VO;
 using ReportSystem.Library;
 using ReportSystem.VO;
-using ReportProtocol.Gnnt.VO.ReportResultVO;
-using ReportProtocol.Gnnt.VO.ReportResultCollectionVO;
-using ReportProtocol.Gnnt.VO.ReportResponseVO;
+using ReportProtocol.Zenvovel.VO.ReportResultVO;
+using ReportProtocol.Zenvovel.VO.ReportResultCollectionVO;
+using ReportProtocol.Zenvovel.VO.ReportResponseVO;
 using SYSCommon.Library;
 using ReportSystem.Handle;
 

@@ -5,7 +5,7 @@ using ReportService.VO;
 using ReportSystem.ReportControl.SaleReports;
 using ReportSystem.VO;
 using SYSCommon.Library;
-using UtiFile;
+using UtilFile;
 using System;
 using System.Data;
 using System.Windows.Forms;

@@ -4,7 +4,7 @@ using ReportProtocol.Zenvovel.VO.ReportResultCollectionVO;
 using ReportService.VO;
 using ReportSystem.VO;
 using SYSCommon.Library;
-using UtiFile;
+using UtilFile;
 using System;
 using System.Data;
 using System.Windows.Forms;

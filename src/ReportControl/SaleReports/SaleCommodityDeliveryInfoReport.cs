@@ -5,6 +5,7 @@ using System.Threading;
 using System.Windows.Forms;
 
 using OwnDrawControl.Zenvovel.Control;
+using MyMessageBox = OwnDrawControl.Zenvovel.Control.MyMessageBox;
 using ReportProtocol.Zenvovel.VO.ReportResponseVO;
 using ReportProtocol.Zenvovel.VO.ReportResultCollectionVO;
 using ReportProtocol.Zenvovel.VO.ReportResultVO;

@@ -32,7 +32,7 @@ namespace ReportSystem.ReportControl.SaleReports
             // InitializeComponent must come first, because the grid, label and menu fields are
             // null until it runs.
             InitializeComponent();
-            this.dgvSaleRatioAssignTradeInfoReport.SetDgvStyle(this);
+            DataGridViewCommon.SetDgvStyle(this.dgvSaleRatioAssignTradeInfoReport, this);
             // This is the initial sort field that DataQuerys hands to SetCondition.
             sortColumnName = "TD";
             currentDgvPage = this.dgvSaleRatioAssignTradeInfoReport;

@@ -32,7 +32,7 @@ namespace ReportSystem.ReportControl.SaleReports
             // InitializeComponent must run first, because the grid, menu and label fields stay
             // null until it does.
             InitializeComponent();
-            this.dgvSaleReissueInfoReport.SetDgvStyle(this);
+            DataGridViewCommon.SetDgvStyle(this.dgvSaleReissueInfoReport, this);
             // This is the initial sort field that DataQuerys passes to SetCondition.
             sortColumnName = "TD";
             currentDgvPage = this.dgvSaleReissueInfoReport;

@@ -1,0 +1,12 @@
+// Replacement for outside code: the communication library's base of every report result VO.
+namespace CommunicateInterface.Zenvovel.VO.XmlVO
+{
+    public class ResultVO
+    {
+        public int RetCode { get; set; }
+        public string RetMessage { get; set; }
+    }
+}
+
+// Imported by the project with nothing used from it.
+namespace CommunicateInterface.Zenvovel.DataTransform.Mapping { }
