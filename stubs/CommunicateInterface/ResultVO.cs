@@ -8,5 +8,17 @@ namespace CommunicateInterface.Zenvovel.VO.XmlVO
     }
 }
 
-// Imported by the project with nothing used from it.
-namespace CommunicateInterface.Zenvovel.DataTransform.Mapping { }
+// Imported by the project with nothing used from it; a namespace needs a type to exist in the library.
+namespace CommunicateInterface.Zenvovel.DataTransform.Mapping
+{
+    internal static class NamespaceAnchor
+    {
+    }
+}
+
+namespace ReportProtocol.Zenvovel.DataTransform.Mapping
+{
+    internal static class NamespaceAnchor
+    {
+    }
+}
