@@ -75,6 +75,8 @@ namespace ReportSystem
         private static void LoadSettings()
         {
             Config.InitConfigInfo();
+            // Some layouts spell a column key with another case (WithDrawTime, WithdrawTime); one text serves both.
+            Config.resourceManager.IgnoreCase = true;
             FormStyleConfig.fontScaleX = 1F;
             FormStyleConfig.controlStyleDic.Clear();
             XmlDocument document = new XmlDocument();

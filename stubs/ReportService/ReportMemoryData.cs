@@ -15,6 +15,7 @@ namespace ReportService
             string home = AppDomain.CurrentDomain.BaseDirectory;
             ReportLogger = new Logger(Path.Combine(home, "Log", "Report.log"));
             ReportResourceManager = ResourceManager.CreateFileBasedResourceManager("Report.ch", Path.Combine(home, "ReportModule", "Config"), null);
+            ReportResourceManager.IgnoreCase = true;
         }
 
         public static ReportMemoryData GetInstance()
