@@ -15,10 +15,3 @@ namespace CommunicateInterface.Zenvovel.DataTransform.Mapping
     {
     }
 }
-
-namespace ReportProtocol.Zenvovel.DataTransform.Mapping
-{
-    internal static class NamespaceAnchor
-    {
-    }
-}

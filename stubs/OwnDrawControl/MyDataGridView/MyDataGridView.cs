@@ -1,0 +1,64 @@
+// Replacement for outside code: the owner-drawn control library's report grid.
+// A plain DataGridView that also carries the style settings the report code gives it
+// (scroll bar styles, column border colour). The grid keeps its own built-in scroll bars;
+// scrollH/scrollV only hold the settings made on them.
+using System.Drawing;
+using System.Windows.Forms;
+using OwnDrawControl.Zenvovel.Control.MyScrollH;
+using OwnDrawControl.Zenvovel.Control.MyScrollV;
+
+namespace OwnDrawControl.Zenvovel.Control.MyDataGridView
+{
+    public class MyDataGridView : DataGridView
+    {
+        /// <summary>Horizontal scroll bar settings (ScrollShowHeight is set by the report code).</summary>
+        public MyScrollHBar scrollH = new MyScrollHBar();
+
+        /// <summary>Vertical scroll bar settings (ScrollShowWidth is set by the report code).</summary>
+        public MyScrollVBar scrollV = new MyScrollVBar();
+
+        private MyScrollHStyle scrollHStyle = new MyScrollHStyle();
+        private MyScrollVStyle scrollVStyle = new MyScrollVStyle();
+        private bool isScrollHVisible = true;
+
+        public MyDataGridView()
+        {
+            ColumnBorderColor = Color.Empty;
+            ScrollBars = ScrollBars.Both;
+        }
+
+        /// <summary>Colour of the lines between column headers.</summary>
+        public Color ColumnBorderColor { get; set; }
+
+        /// <summary>Whether the horizontal scroll bar may be shown.</summary>
+        public bool IsScrollHVisible
+        {
+            get { return isScrollHVisible; }
+            set
+            {
+                isScrollHVisible = value;
+                ScrollBars = value ? ScrollBars.Both : ScrollBars.Vertical;
+            }
+        }
+
+        public MyScrollHStyle ScrollHStyle
+        {
+            get { return scrollHStyle; }
+            set
+            {
+                scrollHStyle = value ?? new MyScrollHStyle();
+                scrollH.Style = scrollHStyle;
+            }
+        }
+
+        public MyScrollVStyle ScrollVStyle
+        {
+            get { return scrollVStyle; }
+            set
+            {
+                scrollVStyle = value ?? new MyScrollVStyle();
+                scrollV.Style = scrollVStyle;
+            }
+        }
+    }
+}

@@ -1,0 +1,133 @@
+using System;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using ReportSystem.ReportControl;
+using ReportSystem.VO;
+using Xunit;
+
+namespace ReportSystem.Tests
+{
+    /// <summary>
+    /// Runs the real ReportForm on its own UI thread with a message loop, as the program does, and
+    /// lets the tests act on it there while the report service answers from its worker threads.
+    /// </summary>
+    internal static class Ui
+    {
+        internal const string From = "2026-11-16";
+        internal const string To = "2026-12-12";
+
+        private static readonly ReportForm form = Start();
+
+        private static ReportForm Start()
+        {
+            ReportForm started = null;
+            ManualResetEvent ready = new ManualResetEvent(false);
+            Thread thread = new Thread(() =>
+            {
+                started = new ReportForm();
+                started.Shown += delegate { ready.Set(); };
+                Application.Run(started);
+            });
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.IsBackground = true;
+            thread.Start();
+            Assert.True(ready.WaitOne(60000), "the report window did not open");
+            return started;
+        }
+
+        internal static ReportForm Form
+        {
+            get { return form; }
+        }
+
+        internal static T Do<T>(Func<T> work)
+        {
+            return (T)form.Invoke(work);
+        }
+
+        internal static void Do(Action work)
+        {
+            form.Invoke(work);
+        }
+
+        /// <summary>Starts work on the UI thread without waiting, for work that may open a modal box.</summary>
+        internal static void Post(Action work)
+        {
+            form.BeginInvoke(work);
+        }
+
+        /// <summary>Waits, without holding the UI thread, until the condition holds there.</summary>
+        internal static void WaitFor(Func<bool> condition, string what)
+        {
+            DateTime end = DateTime.Now.AddSeconds(20);
+            while (!Do(condition))
+            {
+                Assert.True(DateTime.Now < end, "timed out waiting for " + what);
+                Thread.Sleep(50);
+            }
+        }
+
+        /// <summary>Clicks a segment button and returns the report under its tab key.</summary>
+        internal static T Report<T>(string button, string key) where T : SubReportsAbstract
+        {
+            return Do(() =>
+            {
+                ((Button)form.Controls.Find(button, true).Single()).PerformClick();
+                return (T)form.reportItems[button].reportControls[key];
+            });
+        }
+
+        /// <summary>Queries a report for the sample range and waits until its grid is filled.</summary>
+        internal static T Query<T>(string button, string key, string from = From, string to = To) where T : SubReportsAbstract
+        {
+            T report = Report<T>(button, key);
+            Do(() =>
+            {
+                report.currentDgv.DataSource = null;
+                CommonConditionVO.dtpStart = from;
+                CommonConditionVO.dtpEnd = to;
+                report.RefreshData(-1);
+            });
+            WaitFor(() => report.currentDgv.Rows.Count > 0, key + " rows");
+            return report;
+        }
+
+        /// <summary>The text of the message box that is open, closing it; null if none opens.</summary>
+        internal static string TakeMessage()
+        {
+            DateTime end = DateTime.Now.AddSeconds(10);
+            while (DateTime.Now < end)
+            {
+                string text = Do(() =>
+                {
+                    Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Name == "MyMessageBox");
+                    if (box == null)
+                    {
+                        return null;
+                    }
+                    string shown = string.Join("\n", box.Controls.Cast<Control>().SelectMany(Texts));
+                    box.Close();
+                    return shown;
+                });
+                if (text != null)
+                {
+                    return text;
+                }
+                Thread.Sleep(50);
+            }
+            return null;
+        }
+
+        private static System.Collections.Generic.IEnumerable<string> Texts(Control control)
+        {
+            return new[] { control.Text }.Concat(control.Controls.Cast<Control>().SelectMany(Texts));
+        }
+
+        /// <summary>A cell of the grid's last row, the totals row.</summary>
+        internal static object Total(SubReportsAbstract report, string column)
+        {
+            return Do(() => report.currentDgv.Rows[report.currentDgv.Rows.Count - 1].Cells[column].Value);
+        }
+    }
+}
