@@ -14,7 +14,7 @@ namespace ReportSystem.Tests
             Assert.Equal(buttons, Ui.Do(() => Ui.Form.Controls.Find("pnlButtons", true).Single().Controls.Cast<Control>().Select(c => c.Name).ToArray()));
             foreach (string button in buttons.Take(7))
             {
-                Ui.Report<SubReportsAbstract>(button, Ui.Do(() => Ui.Form.reportItems[button].reportControls.Keys.First()));
+                Ui.Do(() => ((Button)Ui.Form.Controls.Find(button, true).Single()).PerformClick());
                 Assert.False(Ui.Do(() => Ui.Form.IsCombin()));
                 string[] titles = Ui.Do(() => Ui.Form.reportItems[button].tabControlBase.TabPages.Cast<TabPage>().Select(p => p.Text).ToArray());
                 Assert.True(titles.Length >= 5, button);

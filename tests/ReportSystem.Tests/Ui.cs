@@ -33,6 +33,12 @@ namespace ReportSystem.Tests
             thread.IsBackground = true;
             thread.Start();
             Assert.True(ready.WaitOne(60000), "the report window did not open");
+            // Ends the message loop before the test domain unloads, so the UI thread is not aborted.
+            AppDomain.CurrentDomain.DomainUnload += delegate
+            {
+                started.Invoke(new Action(() => started.Close()));
+                thread.Join(10000);
+            };
             return started;
         }
 
