@@ -159,6 +159,35 @@ namespace ReportSystem.Tests
         }
 
         [Fact]
+        public void Export_writes_the_shown_grid_to_the_xls_file_the_user_names()
+        {
+            MebsOrderInfoReport report = Ui.Query<MebsOrderInfoReport>("btnMebs", "MebsOrderInfoReport");
+            string path = Path.Combine(Path.GetTempPath(), "ReportJobsTests-export.xls");
+            File.Delete(path);
+            Ui.Do(() => report.currentDgv.Columns["OrderTime"].Visible = false);
+            Ui.Post(() => ((ToolStripMenuItem)report.ContextMenuStrip.Items.Cast<ToolStripItem>().First(i => i.Text == ResourceFields.DataExport)).DropDownItems[0].PerformClick());
+            Func<Form> dialog = () => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != Ui.Form);
+            Ui.WaitFor(() => dialog() != null, "the save dialog");
+            Ui.Do(() =>
+            {
+                Control[] controls = dialog().Controls.Cast<Control>().ToArray();
+                controls.OfType<ComboBox>().First(c => c.Text.EndsWith(".xls") && !c.Text.Contains("*")).Text = path;
+                controls.OfType<Button>().First(b => b.Text == "Save").PerformClick();
+            });
+            Ui.WaitFor(() => File.Exists(path), "the exported file");
+            Ui.WaitFor(() => { Form open = dialog(); if (open != null) open.Close(); return dialog() == null; }, "the closed dialogs");
+            Ui.Do(() => report.currentDgv.Columns["OrderTime"].Visible = true);
+            using (FileStream file = File.OpenRead(path))
+            {
+                NPOI.SS.UserModel.ISheet sheet = new NPOI.HSSF.UserModel.HSSFWorkbook(file).GetSheetAt(0);
+                Assert.Equal(31, sheet.LastRowNum);
+                Assert.Equal("交易日", sheet.GetRow(0).GetCell(0).StringCellValue);
+                Assert.Equal(18, sheet.GetRow(0).LastCellNum);
+                Assert.Equal(Ui.Do(() => report.currentDgv.Rows[0].Cells["OrderNO"].FormattedValue.ToString()), sheet.GetRow(1).GetCell(1).StringCellValue);
+            }
+        }
+
+        [Fact]
         public void Layout_line_is_parsed_into_its_fields_and_a_bad_line_drops_the_layout()
         {
             var columns = DataGridViewCommon.GetDataGridViewColumnInfo(new System.Collections.Generic.Dictionary<string, string>
