@@ -85,9 +85,8 @@ namespace ReportSystem.ReportControl.QuoteReports
                     AddTotalRow(dvSource, "CommodityID", resp.Result);
                 }
 
-                // The grid is bound to the table's DefaultView, not to dvSource. A totals row
-                // added through dvSource's AddNew is not committed with EndEdit before binding.
-                dgvQuoteDeliveryInfoReport.DataSource = dataSet.Tables[0].DefaultView;
+                // The grid is bound to dvSource, which holds the totals row added by AddNew.
+                dgvQuoteDeliveryInfoReport.DataSource = dvSource;
                 SetControlStyle(this.lbQuoteDeliveryInfo, dgvQuoteDeliveryInfoReport.ControlHeight);
             }
 

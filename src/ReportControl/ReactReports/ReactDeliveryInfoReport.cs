@@ -67,16 +67,15 @@ namespace ReportSystem.ReportControl.ReactReports
             {
                 this.Visible = true;
                 DataView dataView = new DataView(dataSet.Tables[0]);
-                // The count comes from Result.TotalCount; the base AddTotalRow is called here, so
-                // the private overload below with its totals cells is not used on this path.
+                // The count comes from Result.TotalCount; the private overload below adds the
+                // totals row.
                 if (dataView != null && dataView.Count > 0 && resp != null)
                 {
                     this.dgvReactDeliveryInfoReport.TotalCount = resp.Result.TotalCount;
-                    base.AddTotalRow(dataView, "CommodityID", resp.Result);
+                    AddTotalRow(dataView, "CommodityID", resp.Result);
                 }
-                // Binds the table's DefaultView, not the local dataView, so whatever the base call
-                // added to dataView shows only if it went into the same table.
-                this.dgvReactDeliveryInfoReport.DataSource = dataSet.Tables[0].DefaultView;
+                // Binds dataView, which holds the totals row added by AddNew.
+                this.dgvReactDeliveryInfoReport.DataSource = dataView;
                 SetControlStyle(lbReactDeliveryInfo, dgvReactDeliveryInfoReport.ControlHeight);
             }
         }
