@@ -112,9 +112,8 @@ namespace ReportSystem.ReportControl.FundReports
                     dgvFinanceFundsFlowInfoReport.TotalCount = response.Result.TotalCount;
                     AddTotalRow(dataView, @"AbstractNumber", response.Result);
                 }
-                // The totals row was added through a different DataView; it is still a row of the
-                // same table, so it shows up in DefaultView as well.
-                dgvFinanceFundsFlowInfoReport.DataSource = dataSet.Tables[0].DefaultView;
+                // The totals row is a new row of this view only, so the grid shows this view.
+                dgvFinanceFundsFlowInfoReport.DataSource = dataView;
                 SetControlStyle(lbFinanceFundsFlow, dgvFinanceFundsFlowInfoReport.ControlHeight);
             }
         }
