@@ -32,12 +32,9 @@ namespace ReportSystem.Handle
             dgvPage.ForeColor = SysColors.ForeColor;
             dgvPage.Dock = DockStyle.Fill;
 
-            // FirstPage_Clicks is subscribed twice here and again further down, so the first-page
-            // handler runs twice per click. There is no PrePage subscription in this list.
             dgvPage.FirstPage_Clicks += new MyDataGridViewPage.FirstPage_Click(reportForm.btnFirstPage_Click);
             dgvPage.LastPage_Clicks += new MyDataGridViewPage.LastPage_Click(reportForm.btnLastPage_Click);
             dgvPage.NextPage_Clicks += new MyDataGridViewPage.NextPage_Click(reportForm.btnNextPage_Click);
-            dgvPage.FirstPage_Clicks += new MyDataGridViewPage.FirstPage_Click(reportForm.btnFirstPage_Click);
             dgvPage.EndPage_Clicks += new MyDataGridViewPage.EndPage_Click(reportForm.btnEndPage_Click);
             dgvPage.Go_Clicks += new MyDataGridViewPage.Go_Click(reportForm.btnGo_Click);
             // ReSetSizes lets the report form re-layout when the paging control resizes.
