@@ -13,5 +13,12 @@ namespace OwnDrawControl.Zenvovel.Control.MyButton
         public Color FilletBackColor { get; set; }
         public bool IsSpecialBackColor { get; set; }
         public OwnDrawControl.ControlStyleEnum Style { get; set; }
+
+        /// <summary>Draws the caption over the flat face, which Mono leaves blank for this style.</summary>
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            TextRenderer.DrawText(e.Graphics, Text, Font, ClientRectangle, ForeColor, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
+        }
     }
 }
