@@ -82,9 +82,8 @@ namespace ReportSystem.ReportControl.IssueReports
                     this.dgvIssueFundsInfoReport.TotalCount = resp.Result.TotalCount;
                     AddTotalRow(dv, "TradeDate", resp.Result);
                 }
-                // Binds the table's default view; the totals row added through dv is committed to
-                // the same table, so it shows here too.
-                dgvIssueFundsInfoReport.DataSource = dataSet.Tables[0].DefaultView;
+                // Binds dv, which holds the totals row added by AddNew.
+                dgvIssueFundsInfoReport.DataSource = dv;
                 SetControlStyle(lbFundsInfo,dgvIssueFundsInfoReport.ControlHeight);
             }
         }
