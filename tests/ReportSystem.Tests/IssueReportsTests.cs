@@ -1,0 +1,61 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using ReportSystem.ReportControl;
+using Xunit;
+
+namespace ReportSystem.Tests
+{
+    /// <summary>
+    /// The Issue (发售) segment: each tab queried for the sample range through the program's own
+    /// query path, and the select-number dialog of the delivery tab. Expected counts and totals are
+    /// summed from the sample records in the report service's data files.
+    /// </summary>
+    public class IssueReportsTests
+    {
+        [Theory]
+        [InlineData("IssueOrderInfoReport", 36, 31, "CommodityName", "OrderQuantity", 5375, "AlreadyTransactionNumber", 1550)]
+        [InlineData("IssueTradeDetailInfoReport", 9, 10, "CommodityName", "TransactionQuantity", 1045, "TradePayment", 252695.45)]
+        [InlineData("IssueHoldSumInfoReport", 8, 9, "CommodityName", "HoldQuantity", 3787, "HoldMoney", 633633.86)]
+        [InlineData("IssueHoldDetailInfoReport", 6, 7, "CommodityName", "BuyQuantity", 880, "HoldMoney", 269164.82)]
+        [InlineData("IssueTrusteeshipInfoReport", 7, 8, "CommodityName", "TotalNumber", 6310, "CartellinoFee", 3865.01)]
+        [InlineData("IssuePurchaseOrderInfoReport", 8, 9, "CommodityName", "PurchaseQuantity", 2280, "FreezePayment", 477941.3)]
+        [InlineData("IssuePurchaseTradeInfoReport", 8, 9, "CommodityName", "CheckedQuantity", 1410, "TransactionPayment", 240493.3)]
+        [InlineData("IssueSpecAssignOrderInfoReport", 9, 10, "CommodityName", "RationQuantity", 1900, "RationPayment", 326567.5)]
+        [InlineData("IssueSpecAssignTradeInfoReport", 9, 10, "CommodityName", "RationQuantity", 1790, "RationPayment", 308942.3)]
+        [InlineData("IssueRatioAssignOrderInfoReport", 6, 7, "CommodityName", "ActualRationQuantity", 520, "ActualRationPayment", 64448)]
+        [InlineData("IssueRatioAssignTradeInfoReport", 7, 8, "CommodityName", "RationQuantity", 1280, "RationPayment", 138872.8)]
+        [InlineData("IssueReissueOrderInfoReport", 7, 8, "CommodityName", "LuckyNumber", 320, "FreezePayment", 252098.5)]
+        [InlineData("IssueReissueTradeInfoReport", 6, 7, "CommodityName", "CheckedQuantity", 1200, "TransactionPayment", 277250)]
+        [InlineData("IssueCommodityDeliveryInfoReport", 7, 8, "CommodityName", "DeliveryQuantity", 445, "DeliveryQty", 650)]
+        [InlineData("IssueCommodityTransferInfoReport", 7, 8, "CommodityName", "TransferQty", 1190, "TransferQuantity", 770)]
+        [InlineData("IssueFundsInfoReport", 7, 8, "TradeDate", "OrderFreezeFund", 308857.45, "HoldFeeDay", 585.91)]
+        public void Tab_shows_the_sample_rows_and_the_totals_row(string key, long count, int shown, string countColumn, string column1, double total1, string column2, double total2)
+        {
+            SubReportsAbstract report = Ui.Query<SubReportsAbstract>("btnIssue", key);
+            Assert.Equal(count, Ui.Do(() => report.currentDgvPage.TotalCount));
+            Assert.Equal(shown, Ui.Do(() => report.currentDgv.Rows.Count));
+            Assert.Equal("共" + count + "条", Ui.Total(report, countColumn));
+            Assert.Equal(total1, Convert.ToDouble(Ui.Total(report, column1)), 2);
+            Assert.Equal(total2, Convert.ToDouble(Ui.Total(report, column2)), 2);
+        }
+
+        [Fact]
+        public void Select_number_image_opens_the_dialog_with_that_delivery_and_its_numbers()
+        {
+            SubReportsAbstract report = Ui.Query<SubReportsAbstract>("btnIssue", "IssueCommodityDeliveryInfoReport");
+            MethodInfo click = typeof(DataGridView).GetMethod("OnCellMouseClick", BindingFlags.Instance | BindingFlags.NonPublic);
+            Ui.Post(() => click.Invoke(report.currentDgv, new object[] { new DataGridViewCellMouseEventArgs(report.currentDgv.Columns.Count - 1, 0, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)) }));
+            Ui.WaitFor(() => Application.OpenForms.Cast<Form>().Any(f => f.Name == "IssueSelectnumMessage"), "the select-number dialog");
+            string[] shown = Ui.Do(() =>
+            {
+                Form dialog = Application.OpenForms.Cast<Form>().Single(f => f.Name == "IssueSelectnumMessage");
+                string[] texts = new[] { "lbApplyIDValue", "lbCommodityIDValue", "lbCommodityNameValue", "showSelectnum" }.Select(n => dialog.Controls.Find(n, true).Single().Text).ToArray();
+                dialog.Close();
+                return texts;
+            });
+            Assert.Equal(new[] { "1066130007", "610003", "宁夏中宁枸杞", "000414,000416,000421,000423,000425,000427" }, shown);
+        }
+    }
+}
