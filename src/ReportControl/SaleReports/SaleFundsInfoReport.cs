@@ -92,7 +92,7 @@ namespace ReportSystem.ReportControl.SaleReports
                     this.AddTotalRow(dv, "TradeDate", resp.Result);
                 }
                 
-                this.dgvSaleFundsInfoReport.DataSource = this.dataSet.Tables[0].DefaultView;
+                this.dgvSaleFundsInfoReport.DataSource = dv;
                 this.SetControlStyle(this.lbFundsInfo, this.dgvSaleFundsInfoReport.ControlHeight);
             }
         }
