@@ -82,6 +82,13 @@ namespace ZenvovelDIYForm
             PlaceTitleButtons();
         }
 
+        protected override void OnLoad(EventArgs e)
+        {
+            base.OnLoad(e);
+            // A form scaled by its font (AutoScaleMode.Font) has also moved the title buttons; set them at the right edge again.
+            PlaceTitleButtons();
+        }
+
         protected override void OnBackColorChanged(EventArgs e)
         {
             base.OnBackColorChanged(e);
