@@ -433,7 +433,7 @@ namespace ReportSystem.ReportControl
             }
             foreach (Control ctrl in PnlReact.Controls)
             {
-                if (ctrl.GetType().Equals(typeof(MyCheckBox)))
+                if (ctrl.GetType().Equals(typeof(MyCheckBox)) && ctrl.Visible)
                     (ctrl as MyCheckBox).Checked = true;
             }
 
