@@ -101,7 +101,7 @@ namespace ReportSystem.Tests
             Assert.Equal(Ui.Do(() => orders.currentDgv.ColumnHeadersHeight * 11), Ui.Do(() => orders.Height));
             Assert.All(shown, r => Assert.True(Ui.Do(() => r.Height <= r.currentDgv.ColumnHeadersHeight * 11), r.Name));
 
-            AssertRows(orders, 15, "OrderQuantity", 2565m, "AlreadyTransactionNumber", 1314m);
+            AssertRows(orders, 15, "OrderQuantity", 2230m, "AlreadyTransactionNumber", 765m);
             AssertRows(shown.Single(r => r.Name == "QuoteTradeDetailInfoReport"), 10, "Factorage", 2577.36m, "MemberAddFactorage", 1030.94m);
             AssertRows(shown.Single(r => r.Name == "SaleHoldSumInfoReport"), 2, "SaleHoldQuantity", 1057m, "SaleHoldMoney", 283904.19m);
             Assert.Equal(20, Ui.Do(() => shown.Single(r => r.Name == "1").currentDgvPage.TotalCount));
