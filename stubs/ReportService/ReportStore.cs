@@ -47,7 +47,8 @@ namespace ReportService
             PropertyInfo resultProperty = typeof(TResponse).GetProperty("Result");
             PropertyInfo listHolderProperty = typeof(TResponse).GetProperty("ResultList");
             PropertyInfo listProperty = listHolderProperty == null ? null : listHolderProperty.PropertyType.GetProperties().First(p => IsList(p.PropertyType));
-            Type rowType = listProperty != null ? listProperty.PropertyType.GetGenericArguments()[0] : RowTypeOf(resultProperty.PropertyType);
+            // A response without a list answers from one record of its Result type, whose fields fill its Result.
+            Type rowType = listProperty != null ? listProperty.PropertyType.GetGenericArguments()[0] : resultProperty.PropertyType;
 
             List<object> rows = Filter(Load(rowType), rowType, condition);
             Sort(rows, rowType, condition);
@@ -78,12 +79,6 @@ namespace ReportService
         private static bool IsList(Type type)
         {
             return type.IsGenericType && type.GetGenericTypeDefinition() == typeof(List<>);
-        }
-
-        /// <summary>A response without a list answers from one record, whose fields fill its Result.</summary>
-        private static Type RowTypeOf(Type resultType)
-        {
-            return resultType;
         }
 
         private static readonly Dictionary<Type, List<object>> cache = new Dictionary<Type, List<object>>();
