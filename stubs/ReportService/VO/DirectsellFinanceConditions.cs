@@ -3,102 +3,48 @@
 namespace ReportService.VO
 {
     /// <summary>交收申报 (转期系统).</summary>
-    public class DirectsellDelaydlvrOrderReportConditionVO
+    public class DirectsellDelaydlvrOrderReportConditionVO : PagedConditionVO
     {
-        public string StartDate { get; set; }
-        public string EndDate { get; set; }
-        public long PageNum { get; set; }
-        public int Curpage { get; set; }
-        public string SortField { get; set; }
-        public short SortDirect { get; set; }
     }
 
     /// <summary>交收持仓明细 (转期系统).</summary>
-    public class DirectsellDlvrholddetailReportConditionVO
+    public class DirectsellDlvrholddetailReportConditionVO : PagedConditionVO
     {
-        public string StartDate { get; set; }
-        public string EndDate { get; set; }
-        public long PageNum { get; set; }
-        public int Curpage { get; set; }
-        public string SortField { get; set; }
-        public short SortDirect { get; set; }
     }
 
     /// <summary>资金信息 (转期系统).</summary>
-    public class DirectsellFundsInfoReportConditionVO
+    public class DirectsellFundsInfoReportConditionVO : PagedConditionVO
     {
-        public string StartDate { get; set; }
-        public string EndDate { get; set; }
-        public long PageNum { get; set; }
-        public int Curpage { get; set; }
-        public string SortField { get; set; }
-        public short SortDirect { get; set; }
     }
 
     /// <summary>持仓明细 (转期系统).</summary>
-    public class DirectsellHoldDetailReportConditionVO
+    public class DirectsellHoldDetailReportConditionVO : PagedConditionVO
     {
-        public string StartDate { get; set; }
-        public string EndDate { get; set; }
-        public long PageNum { get; set; }
-        public int Curpage { get; set; }
-        public string SortField { get; set; }
-        public short SortDirect { get; set; }
     }
 
     /// <summary>持仓汇总 (转期系统).</summary>
-    public class DirectsellHoldReportConditionVO
+    public class DirectsellHoldReportConditionVO : PagedConditionVO
     {
-        public string StartDate { get; set; }
-        public string EndDate { get; set; }
-        public long PageNum { get; set; }
-        public int Curpage { get; set; }
-        public string SortField { get; set; }
-        public short SortDirect { get; set; }
     }
 
     /// <summary>委托 (转期系统).</summary>
-    public class DirectsellOrderReportConditionVO
+    public class DirectsellOrderReportConditionVO : PagedConditionVO
     {
-        public string StartDate { get; set; }
-        public string EndDate { get; set; }
-        public long PageNum { get; set; }
-        public int Curpage { get; set; }
-        public string SortField { get; set; }
-        public short SortDirect { get; set; }
     }
 
     /// <summary>成交明细 (转期系统).</summary>
-    public class DirectsellTradeDetailReportConditionVO
+    public class DirectsellTradeDetailReportConditionVO : PagedConditionVO
     {
-        public string StartDate { get; set; }
-        public string EndDate { get; set; }
-        public long PageNum { get; set; }
-        public int Curpage { get; set; }
-        public string SortField { get; set; }
-        public short SortDirect { get; set; }
     }
 
     /// <summary>总账明细 (资金系统).</summary>
-    public class FundsdetailinfoReportConditionVO
+    public class FundsdetailinfoReportConditionVO : PagedConditionVO
     {
-        public string StartDate { get; set; }
-        public string EndDate { get; set; }
-        public long PageNum { get; set; }
-        public int Curpage { get; set; }
-        public string SortField { get; set; }
-        public short SortDirect { get; set; }
     }
 
     /// <summary>资金流水 of one fund pool (资金系统).</summary>
-    public class FundsflowReportConditionVO
+    public class FundsflowReportConditionVO : PagedConditionVO
     {
-        public string StartDate { get; set; }
-        public string EndDate { get; set; }
-        public long PageNum { get; set; }
-        public int Curpage { get; set; }
-        public string SortField { get; set; }
-        public short SortDirect { get; set; }
         public string FundPoolIndex { get; set; }
     }
 

@@ -4,185 +4,68 @@ namespace ReportService.VO
 {
     // Issue (发行) segment
     /// <summary>Query of IssueOrderInfoReport.</summary>
-    public class IssueorderReportConditionVO
+    public class IssueorderReportConditionVO : PagedConditionVO
     {
-        public string StartDate { get; set; }
-        public string EndDate { get; set; }
-        /// <summary>Rows per page.</summary>
-        public long PageNum { get; set; }
-        /// <summary>Page number, from 1.</summary>
-        public int Curpage { get; set; }
-        public string SortField { get; set; }
-        /// <summary>1 = descending, 0 = ascending.</summary>
-        public short SortDirect { get; set; }
     }
 
     /// <summary>Query of IssueTradeDetailInfoReport.</summary>
-    public class IssuetradedetailReportConditionVO
+    public class IssuetradedetailReportConditionVO : PagedConditionVO
     {
-        public string StartDate { get; set; }
-        public string EndDate { get; set; }
-        /// <summary>Rows per page.</summary>
-        public long PageNum { get; set; }
-        /// <summary>Page number, from 1.</summary>
-        public int Curpage { get; set; }
-        public string SortField { get; set; }
-        /// <summary>1 = descending, 0 = ascending.</summary>
-        public short SortDirect { get; set; }
     }
 
     /// <summary>Query of IssueHoldSumInfoReport.</summary>
-    public class IssueholdReportConditionVO
+    public class IssueholdReportConditionVO : PagedConditionVO
     {
-        public string StartDate { get; set; }
-        public string EndDate { get; set; }
-        /// <summary>Rows per page.</summary>
-        public long PageNum { get; set; }
-        /// <summary>Page number, from 1.</summary>
-        public int Curpage { get; set; }
-        public string SortField { get; set; }
-        /// <summary>1 = descending, 0 = ascending.</summary>
-        public short SortDirect { get; set; }
     }
 
     /// <summary>Query of IssueHoldDetailInfoReport.</summary>
-    public class IssueholddetailReportConditionVO
+    public class IssueholddetailReportConditionVO : PagedConditionVO
     {
-        public string StartDate { get; set; }
-        public string EndDate { get; set; }
-        /// <summary>Rows per page.</summary>
-        public long PageNum { get; set; }
-        /// <summary>Page number, from 1.</summary>
-        public int Curpage { get; set; }
-        public string SortField { get; set; }
-        /// <summary>1 = descending, 0 = ascending.</summary>
-        public short SortDirect { get; set; }
     }
 
     /// <summary>Query of IssueTrusteeshipInfoReport.</summary>
-    public class TrusteeshipReportConditionVO
+    public class TrusteeshipReportConditionVO : PagedConditionVO
     {
-        public string StartDate { get; set; }
-        public string EndDate { get; set; }
-        /// <summary>Rows per page.</summary>
-        public long PageNum { get; set; }
-        /// <summary>Page number, from 1.</summary>
-        public int Curpage { get; set; }
-        public string SortField { get; set; }
-        /// <summary>1 = descending, 0 = ascending.</summary>
-        public short SortDirect { get; set; }
     }
 
     /// <summary>Query of IssuePurchaseOrderInfoReport.</summary>
-    public class PurchaseorderReportConditionVO
+    public class PurchaseorderReportConditionVO : PagedConditionVO
     {
-        public string StartDate { get; set; }
-        public string EndDate { get; set; }
-        /// <summary>Rows per page.</summary>
-        public long PageNum { get; set; }
-        /// <summary>Page number, from 1.</summary>
-        public int Curpage { get; set; }
-        public string SortField { get; set; }
-        /// <summary>1 = descending, 0 = ascending.</summary>
-        public short SortDirect { get; set; }
     }
 
     /// <summary>Query of IssuePurchaseTradeInfoReport.</summary>
-    public class PurchasetradeReportConditionVO
+    public class PurchasetradeReportConditionVO : PagedConditionVO
     {
-        public string StartDate { get; set; }
-        public string EndDate { get; set; }
-        /// <summary>Rows per page.</summary>
-        public long PageNum { get; set; }
-        /// <summary>Page number, from 1.</summary>
-        public int Curpage { get; set; }
-        public string SortField { get; set; }
-        /// <summary>1 = descending, 0 = ascending.</summary>
-        public short SortDirect { get; set; }
     }
 
     /// <summary>Query of IssueSpecAssignOrderInfoReport.</summary>
-    public class SpecassignReportConditionVO
+    public class SpecassignReportConditionVO : PagedConditionVO
     {
-        public string StartDate { get; set; }
-        public string EndDate { get; set; }
-        /// <summary>Rows per page.</summary>
-        public long PageNum { get; set; }
-        /// <summary>Page number, from 1.</summary>
-        public int Curpage { get; set; }
-        public string SortField { get; set; }
-        /// <summary>1 = descending, 0 = ascending.</summary>
-        public short SortDirect { get; set; }
     }
 
     /// <summary>Query of IssueSpecAssignTradeInfoReport.</summary>
-    public class SpectradeReportConditionVO
+    public class SpectradeReportConditionVO : PagedConditionVO
     {
-        public string StartDate { get; set; }
-        public string EndDate { get; set; }
-        /// <summary>Rows per page.</summary>
-        public long PageNum { get; set; }
-        /// <summary>Page number, from 1.</summary>
-        public int Curpage { get; set; }
-        public string SortField { get; set; }
-        /// <summary>1 = descending, 0 = ascending.</summary>
-        public short SortDirect { get; set; }
     }
 
     /// <summary>Query of IssueRatioAssignOrderInfoReport.</summary>
-    public class RatioassignReportConditionVO
+    public class RatioassignReportConditionVO : PagedConditionVO
     {
-        public string StartDate { get; set; }
-        public string EndDate { get; set; }
-        /// <summary>Rows per page.</summary>
-        public long PageNum { get; set; }
-        /// <summary>Page number, from 1.</summary>
-        public int Curpage { get; set; }
-        public string SortField { get; set; }
-        /// <summary>1 = descending, 0 = ascending.</summary>
-        public short SortDirect { get; set; }
     }
 
     /// <summary>Query of IssueRatioAssignTradeInfoReport.</summary>
-    public class RatiotradeReportConditionVO
+    public class RatiotradeReportConditionVO : PagedConditionVO
     {
-        public string StartDate { get; set; }
-        public string EndDate { get; set; }
-        /// <summary>Rows per page.</summary>
-        public long PageNum { get; set; }
-        /// <summary>Page number, from 1.</summary>
-        public int Curpage { get; set; }
-        public string SortField { get; set; }
-        /// <summary>1 = descending, 0 = ascending.</summary>
-        public short SortDirect { get; set; }
     }
 
     /// <summary>Query of IssueReissueOrderInfoReport.</summary>
-    public class ReissueapplyReportConditionVO
+    public class ReissueapplyReportConditionVO : PagedConditionVO
     {
-        public string StartDate { get; set; }
-        public string EndDate { get; set; }
-        /// <summary>Rows per page.</summary>
-        public long PageNum { get; set; }
-        /// <summary>Page number, from 1.</summary>
-        public int Curpage { get; set; }
-        public string SortField { get; set; }
-        /// <summary>1 = descending, 0 = ascending.</summary>
-        public short SortDirect { get; set; }
     }
 
     /// <summary>Query of IssueReissueTradeInfoReport.</summary>
-    public class ReissuetradeReportConditionVO
+    public class ReissuetradeReportConditionVO : PagedConditionVO
     {
-        public string StartDate { get; set; }
-        public string EndDate { get; set; }
-        /// <summary>Rows per page.</summary>
-        public long PageNum { get; set; }
-        /// <summary>Page number, from 1.</summary>
-        public int Curpage { get; set; }
-        public string SortField { get; set; }
-        /// <summary>1 = descending, 0 = ascending.</summary>
-        public short SortDirect { get; set; }
     }
 
     /// <summary>Query of IssueCommodityDeliveryInfoReport.</summary>
@@ -196,214 +79,79 @@ namespace ReportService.VO
     }
 
     /// <summary>Query of IssueCommodityTransferInfoReport.</summary>
-    public class CommoditytransferReportConditionVO
+    public class CommoditytransferReportConditionVO : PagedConditionVO
     {
-        public string StartDate { get; set; }
-        public string EndDate { get; set; }
-        /// <summary>Rows per page.</summary>
-        public long PageNum { get; set; }
-        /// <summary>Page number, from 1.</summary>
-        public int Curpage { get; set; }
-        public string SortField { get; set; }
-        /// <summary>1 = descending, 0 = ascending.</summary>
-        public short SortDirect { get; set; }
     }
 
     /// <summary>Query of IssueFundsInfoReport.</summary>
-    public class IssuefundsinfoReportConditionVO
+    public class IssuefundsinfoReportConditionVO : PagedConditionVO
     {
-        public string StartDate { get; set; }
-        public string EndDate { get; set; }
-        /// <summary>Rows per page.</summary>
-        public long PageNum { get; set; }
-        /// <summary>Page number, from 1.</summary>
-        public int Curpage { get; set; }
-        public string SortField { get; set; }
-        /// <summary>1 = descending, 0 = ascending.</summary>
-        public short SortDirect { get; set; }
     }
 
     // Sale (直供) segment
     /// <summary>Query of SaleOrderInfoReport.</summary>
-    public class SaleorderReportConditionVO
+    public class SaleorderReportConditionVO : PagedConditionVO
     {
-        public string StartDate { get; set; }
-        public string EndDate { get; set; }
-        /// <summary>Rows per page.</summary>
-        public long PageNum { get; set; }
-        /// <summary>Page number, from 1.</summary>
-        public int Curpage { get; set; }
-        public string SortField { get; set; }
-        /// <summary>1 = descending, 0 = ascending.</summary>
-        public short SortDirect { get; set; }
     }
 
     /// <summary>Query of SaleTradeDetailInfoReport.</summary>
-    public class SaletradedetailReportConditionVO
+    public class SaletradedetailReportConditionVO : PagedConditionVO
     {
-        public string StartDate { get; set; }
-        public string EndDate { get; set; }
-        /// <summary>Rows per page.</summary>
-        public long PageNum { get; set; }
-        /// <summary>Page number, from 1.</summary>
-        public int Curpage { get; set; }
-        public string SortField { get; set; }
-        /// <summary>1 = descending, 0 = ascending.</summary>
-        public short SortDirect { get; set; }
     }
 
     /// <summary>Query of SaleHoldSumInfoReport.</summary>
-    public class SaleholdReportConditionVO
+    public class SaleholdReportConditionVO : PagedConditionVO
     {
-        public string StartDate { get; set; }
-        public string EndDate { get; set; }
-        /// <summary>Rows per page.</summary>
-        public long PageNum { get; set; }
-        /// <summary>Page number, from 1.</summary>
-        public int Curpage { get; set; }
-        public string SortField { get; set; }
-        /// <summary>1 = descending, 0 = ascending.</summary>
-        public short SortDirect { get; set; }
     }
 
     /// <summary>Query of SaleHoldDetailInfoReport.</summary>
-    public class SaleholddetailReportConditionVO
+    public class SaleholddetailReportConditionVO : PagedConditionVO
     {
-        public string StartDate { get; set; }
-        public string EndDate { get; set; }
-        /// <summary>Rows per page.</summary>
-        public long PageNum { get; set; }
-        /// <summary>Page number, from 1.</summary>
-        public int Curpage { get; set; }
-        public string SortField { get; set; }
-        /// <summary>1 = descending, 0 = ascending.</summary>
-        public short SortDirect { get; set; }
     }
 
     /// <summary>Query of SaleTrusteeshipInfoReport.</summary>
-    public class SaleTrusteeshipReportConditionVO
+    public class SaleTrusteeshipReportConditionVO : PagedConditionVO
     {
-        public string StartDate { get; set; }
-        public string EndDate { get; set; }
-        /// <summary>Rows per page.</summary>
-        public long PageNum { get; set; }
-        /// <summary>Page number, from 1.</summary>
-        public int Curpage { get; set; }
-        public string SortField { get; set; }
-        /// <summary>1 = descending, 0 = ascending.</summary>
-        public short SortDirect { get; set; }
     }
 
     /// <summary>Query of SalePurchaseOrderInfoReport.</summary>
-    public class SalePurchaseorderReportConditionVO
+    public class SalePurchaseorderReportConditionVO : PagedConditionVO
     {
-        public string StartDate { get; set; }
-        public string EndDate { get; set; }
-        /// <summary>Rows per page.</summary>
-        public long PageNum { get; set; }
-        /// <summary>Page number, from 1.</summary>
-        public int Curpage { get; set; }
-        public string SortField { get; set; }
-        /// <summary>1 = descending, 0 = ascending.</summary>
-        public short SortDirect { get; set; }
     }
 
     /// <summary>Query of SalePurchaseTradeInfoReport.</summary>
-    public class SalePurchasetradeReportConditionVO
+    public class SalePurchasetradeReportConditionVO : PagedConditionVO
     {
-        public string StartDate { get; set; }
-        public string EndDate { get; set; }
-        /// <summary>Rows per page.</summary>
-        public long PageNum { get; set; }
-        /// <summary>Page number, from 1.</summary>
-        public int Curpage { get; set; }
-        public string SortField { get; set; }
-        /// <summary>1 = descending, 0 = ascending.</summary>
-        public short SortDirect { get; set; }
     }
 
     /// <summary>Query of SaleSpecAssignOrderInfoReport.</summary>
-    public class SaleSpecassignReportConditionVO
+    public class SaleSpecassignReportConditionVO : PagedConditionVO
     {
-        public string StartDate { get; set; }
-        public string EndDate { get; set; }
-        /// <summary>Rows per page.</summary>
-        public long PageNum { get; set; }
-        /// <summary>Page number, from 1.</summary>
-        public int Curpage { get; set; }
-        public string SortField { get; set; }
-        /// <summary>1 = descending, 0 = ascending.</summary>
-        public short SortDirect { get; set; }
     }
 
     /// <summary>Query of SaleSpecAssignTradeInfoReport.</summary>
-    public class SaleSpectradeReportConditionVO
+    public class SaleSpectradeReportConditionVO : PagedConditionVO
     {
-        public string StartDate { get; set; }
-        public string EndDate { get; set; }
-        /// <summary>Rows per page.</summary>
-        public long PageNum { get; set; }
-        /// <summary>Page number, from 1.</summary>
-        public int Curpage { get; set; }
-        public string SortField { get; set; }
-        /// <summary>1 = descending, 0 = ascending.</summary>
-        public short SortDirect { get; set; }
     }
 
     /// <summary>Query of SaleRatioAssignOrderInfoReport.</summary>
-    public class SaleRatioassignReportConditionVO
+    public class SaleRatioassignReportConditionVO : PagedConditionVO
     {
-        public string StartDate { get; set; }
-        public string EndDate { get; set; }
-        /// <summary>Rows per page.</summary>
-        public long PageNum { get; set; }
-        /// <summary>Page number, from 1.</summary>
-        public int Curpage { get; set; }
-        public string SortField { get; set; }
-        /// <summary>1 = descending, 0 = ascending.</summary>
-        public short SortDirect { get; set; }
     }
 
     /// <summary>Query of SaleRatioAssignTradeInfoReport.</summary>
-    public class SaleRatiotradeReportConditionVO
+    public class SaleRatiotradeReportConditionVO : PagedConditionVO
     {
-        public string StartDate { get; set; }
-        public string EndDate { get; set; }
-        /// <summary>Rows per page.</summary>
-        public long PageNum { get; set; }
-        /// <summary>Page number, from 1.</summary>
-        public int Curpage { get; set; }
-        public string SortField { get; set; }
-        /// <summary>1 = descending, 0 = ascending.</summary>
-        public short SortDirect { get; set; }
     }
 
     /// <summary>Query of SaleReissueOrderInfoReport.</summary>
-    public class SaleReissueapplyReportConditionVO
+    public class SaleReissueapplyReportConditionVO : PagedConditionVO
     {
-        public string StartDate { get; set; }
-        public string EndDate { get; set; }
-        /// <summary>Rows per page.</summary>
-        public long PageNum { get; set; }
-        /// <summary>Page number, from 1.</summary>
-        public int Curpage { get; set; }
-        public string SortField { get; set; }
-        /// <summary>1 = descending, 0 = ascending.</summary>
-        public short SortDirect { get; set; }
     }
 
     /// <summary>Query of SaleReissueTradeInfoReport.</summary>
-    public class SaleReissuetradeReportConditionVO
+    public class SaleReissuetradeReportConditionVO : PagedConditionVO
     {
-        public string StartDate { get; set; }
-        public string EndDate { get; set; }
-        /// <summary>Rows per page.</summary>
-        public long PageNum { get; set; }
-        /// <summary>Page number, from 1.</summary>
-        public int Curpage { get; set; }
-        public string SortField { get; set; }
-        /// <summary>1 = descending, 0 = ascending.</summary>
-        public short SortDirect { get; set; }
     }
 
     /// <summary>Query of SaleCommodityDeliveryInfoReport.</summary>
@@ -417,31 +165,13 @@ namespace ReportService.VO
     }
 
     /// <summary>Query of SaleCommodityTransferInfoReport.</summary>
-    public class SaleCommoditytransferReportConditionVO
+    public class SaleCommoditytransferReportConditionVO : PagedConditionVO
     {
-        public string StartDate { get; set; }
-        public string EndDate { get; set; }
-        /// <summary>Rows per page.</summary>
-        public long PageNum { get; set; }
-        /// <summary>Page number, from 1.</summary>
-        public int Curpage { get; set; }
-        public string SortField { get; set; }
-        /// <summary>1 = descending, 0 = ascending.</summary>
-        public short SortDirect { get; set; }
     }
 
     /// <summary>Query of SaleFundsInfoReport.</summary>
-    public class SaleIssuefundsinfoReportConditionVO
+    public class SaleIssuefundsinfoReportConditionVO : PagedConditionVO
     {
-        public string StartDate { get; set; }
-        public string EndDate { get; set; }
-        /// <summary>Rows per page.</summary>
-        public long PageNum { get; set; }
-        /// <summary>Page number, from 1.</summary>
-        public int Curpage { get; set; }
-        public string SortField { get; set; }
-        /// <summary>1 = descending, 0 = ascending.</summary>
-        public short SortDirect { get; set; }
     }
 
     // Select-number lookups of a delivery application (Issue/SaleCommodityDeliveryInfoReport)

@@ -3,190 +3,88 @@
 namespace ReportService.VO
 {
     /// <summary>交收 (报价系统).</summary>
-    public class QuotedeliveryReportConditionVO
+    public class QuotedeliveryReportConditionVO : PagedConditionVO
     {
-        public string StartDate { get; set; }
-        public string EndDate { get; set; }
-        public long PageNum { get; set; }
-        public int Curpage { get; set; }
-        public string SortField { get; set; }
-        public short SortDirect { get; set; }
     }
 
     /// <summary>资金信息 (报价系统).</summary>
-    public class QuotefundsinfoReportConditionVO
+    public class QuotefundsinfoReportConditionVO : PagedConditionVO
     {
-        public string StartDate { get; set; }
-        public string EndDate { get; set; }
-        public long PageNum { get; set; }
-        public int Curpage { get; set; }
-        public string SortField { get; set; }
-        public short SortDirect { get; set; }
     }
 
     /// <summary>持仓明细 (报价系统).</summary>
-    public class QuoteholddetailReportConditionVO
+    public class QuoteholddetailReportConditionVO : PagedConditionVO
     {
-        public string StartDate { get; set; }
-        public string EndDate { get; set; }
-        public long PageNum { get; set; }
-        public int Curpage { get; set; }
-        public string SortField { get; set; }
-        public short SortDirect { get; set; }
     }
 
     /// <summary>委托 (报价系统).</summary>
-    public class QuoteorderReportConditionVO
+    public class QuoteorderReportConditionVO : PagedConditionVO
     {
-        public string StartDate { get; set; }
-        public string EndDate { get; set; }
-        public long PageNum { get; set; }
-        public int Curpage { get; set; }
-        public string SortField { get; set; }
-        public short SortDirect { get; set; }
     }
 
     /// <summary>成交明细 (报价系统).</summary>
-    public class QuotetradedetailReportConditionVO
+    public class QuotetradedetailReportConditionVO : PagedConditionVO
     {
-        public string StartDate { get; set; }
-        public string EndDate { get; set; }
-        public long PageNum { get; set; }
-        public int Curpage { get; set; }
-        public string SortField { get; set; }
-        public short SortDirect { get; set; }
     }
 
     /// <summary>交收 (挂牌回购系统).</summary>
-    public class ReactDeliveryConditionVO
+    public class ReactDeliveryConditionVO : PagedConditionVO
     {
-        public string StartDate { get; set; }
-        public string EndDate { get; set; }
-        public long PageNum { get; set; }
-        public int Curpage { get; set; }
-        public string SortField { get; set; }
-        public short SortDirect { get; set; }
     }
 
     /// <summary>资金信息 (挂牌回购系统).</summary>
-    public class ReactFundsInfoReportConditionVO
+    public class ReactFundsInfoReportConditionVO : PagedConditionVO
     {
-        public string StartDate { get; set; }
-        public string EndDate { get; set; }
-        public long PageNum { get; set; }
-        public int Curpage { get; set; }
-        public string SortField { get; set; }
-        public short SortDirect { get; set; }
     }
 
     /// <summary>合同明细 (挂牌回购系统).</summary>
-    public class ReactHoldDetailReportConditionVO
+    public class ReactHoldDetailReportConditionVO : PagedConditionVO
     {
-        public string StartDate { get; set; }
-        public string EndDate { get; set; }
-        public long PageNum { get; set; }
-        public int Curpage { get; set; }
-        public string SortField { get; set; }
-        public short SortDirect { get; set; }
     }
 
     /// <summary>摘牌委托 (挂牌回购系统).</summary>
-    public class ReactOrderReportConditionVO
+    public class ReactOrderReportConditionVO : PagedConditionVO
     {
-        public string StartDate { get; set; }
-        public string EndDate { get; set; }
-        public long PageNum { get; set; }
-        public int Curpage { get; set; }
-        public string SortField { get; set; }
-        public short SortDirect { get; set; }
     }
 
     /// <summary>成交明细 (挂牌回购系统).</summary>
-    public class ReactTradeReportConditionVO
+    public class ReactTradeReportConditionVO : PagedConditionVO
     {
-        public string StartDate { get; set; }
-        public string EndDate { get; set; }
-        public long PageNum { get; set; }
-        public int Curpage { get; set; }
-        public string SortField { get; set; }
-        public short SortDirect { get; set; }
     }
 
     /// <summary>交收申报 (订单系统).</summary>
-    public class DelaydlvrOrderReportConditionVO
+    public class DelaydlvrOrderReportConditionVO : PagedConditionVO
     {
-        public string StartDate { get; set; }
-        public string EndDate { get; set; }
-        public long PageNum { get; set; }
-        public int Curpage { get; set; }
-        public string SortField { get; set; }
-        public short SortDirect { get; set; }
     }
 
     /// <summary>交收持仓明细 (订单系统).</summary>
-    public class DlvrholddetailReportConditionVO
+    public class DlvrholddetailReportConditionVO : PagedConditionVO
     {
-        public string StartDate { get; set; }
-        public string EndDate { get; set; }
-        public long PageNum { get; set; }
-        public int Curpage { get; set; }
-        public string SortField { get; set; }
-        public short SortDirect { get; set; }
     }
 
     /// <summary>资金信息 (订单系统).</summary>
-    public class TimebargainFundsInfoReportConditionVO
+    public class TimebargainFundsInfoReportConditionVO : PagedConditionVO
     {
-        public string StartDate { get; set; }
-        public string EndDate { get; set; }
-        public long PageNum { get; set; }
-        public int Curpage { get; set; }
-        public string SortField { get; set; }
-        public short SortDirect { get; set; }
     }
 
     /// <summary>持仓明细 (订单系统).</summary>
-    public class TimebargainHoldDetailReportConditionVO
+    public class TimebargainHoldDetailReportConditionVO : PagedConditionVO
     {
-        public string StartDate { get; set; }
-        public string EndDate { get; set; }
-        public long PageNum { get; set; }
-        public int Curpage { get; set; }
-        public string SortField { get; set; }
-        public short SortDirect { get; set; }
     }
 
     /// <summary>持仓汇总 (订单系统).</summary>
-    public class TimebargainHoldReportConditionVO
+    public class TimebargainHoldReportConditionVO : PagedConditionVO
     {
-        public string StartDate { get; set; }
-        public string EndDate { get; set; }
-        public long PageNum { get; set; }
-        public int Curpage { get; set; }
-        public string SortField { get; set; }
-        public short SortDirect { get; set; }
     }
 
     /// <summary>订货委托 (订单系统).</summary>
-    public class TimebargainOrderReportConditionVO
+    public class TimebargainOrderReportConditionVO : PagedConditionVO
     {
-        public string StartDate { get; set; }
-        public string EndDate { get; set; }
-        public long PageNum { get; set; }
-        public int Curpage { get; set; }
-        public string SortField { get; set; }
-        public short SortDirect { get; set; }
     }
 
     /// <summary>成交明细 (订单系统).</summary>
-    public class TimebargainTradeDetailReportConditionVO
+    public class TimebargainTradeDetailReportConditionVO : PagedConditionVO
     {
-        public string StartDate { get; set; }
-        public string EndDate { get; set; }
-        public long PageNum { get; set; }
-        public int Curpage { get; set; }
-        public string SortField { get; set; }
-        public short SortDirect { get; set; }
     }
 
     /// <summary>交收申报的商品属性 (订单系统): the properties of one delivery order.</summary>
