@@ -17,7 +17,7 @@ namespace ReportSystem.Tests
     /// </summary>
     public class CombinReportTests
     {
-        /// <summary>Issue, Quote, Sale and a fund pool with data from 2026-11-16 to 2026-11-30; Issue hold detail has none.</summary>
+        /// <summary>Issue, Quote, Sale and a fund pool with data from the sample range's 2026-11-16 to 2026-11-30; Issue hold detail has none.</summary>
         private static readonly string[] Checked = { "IssueOrderInfoReport", "IssueHoldDetailInfoReport", "QuoteTradeDetailInfoReport", "SaleHoldSumInfoReport", "1" };
 
         /// <summary>One panel of check boxes per segment of Config.typeNode.</summary>
@@ -196,7 +196,7 @@ namespace ReportSystem.Tests
             return Ui.TakeMessage();
         }
 
-        /// <summary>Checks the reports in Checked only, queries 2026-11-16..2026-11-30 and returns the shown reports, top first.</summary>
+        /// <summary>Checks the reports in Checked only, queries the sample range's 2026-11-16..2026-11-30 and returns the shown reports, top first.</summary>
         private static SubReportsAbstract[] Query(CombinReport combin)
         {
             Ui.Do(() =>
@@ -206,7 +206,7 @@ namespace ReportSystem.Tests
                 {
                     Find<MyCheckBox>(combin, "chb" + report).Checked = true;
                 }
-                SetDates(combin, new DateTime(2026, 11, 16), new DateTime(2026, 11, 30));
+                SetDates(combin, DateTime.Parse(Ui.Day("2026-11-16")), DateTime.Parse(Ui.Day("2026-11-30")));
                 combin.LastFreshTime = DateTime.MinValue;
                 // Hidden as the query hides it, until every report has answered.
                 Find<Control>(combin, "pnlData").Visible = false;

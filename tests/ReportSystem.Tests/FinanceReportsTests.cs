@@ -41,8 +41,8 @@ namespace ReportSystem.Tests
 
             Assert.Equal(21, Ui.Do(() => report.currentDgvPage.TotalCount));
             Assert.Equal(21, Ui.Do(() => report.currentDgv.Rows.Count));
-            Assert.Equal(new object[] { "2026-12-12", "5467450.66", "178153.00", "5468424.68" }, Ui.Do(() => new[] { "交易日期", "期初余额", "-资金出金", "期末余额" }.Select(c => report.currentDgv.Rows[0].Cells[c].Value).ToArray()));
-            Assert.Equal("2026-11-16", Ui.Total(report, "交易日期"));
+            Assert.Equal(new object[] { Ui.Day("2026-12-12"), "5467450.66", "178153.00", "5468424.68" }, Ui.Do(() => new[] { "交易日期", "期初余额", "-资金出金", "期末余额" }.Select(c => report.currentDgv.Rows[0].Cells[c].Value).ToArray()));
+            Assert.Equal(Ui.Day("2026-11-16"), Ui.Total(report, "交易日期"));
             Assert.Equal("4644547.16", Ui.Total(report, "期末余额"));
         }
 
@@ -103,7 +103,7 @@ namespace ReportSystem.Tests
 
             List<PolylineDataVO> points = Ui.Do(() => line.DataList);
             Assert.Equal(21, points.Count);
-            Assert.Equal("2026-12-12", points.Last().X);
+            Assert.Equal(Ui.Day("2026-12-12"), points.Last().X);
             Assert.Equal(1.7697, points.Last().Y, 4);
             Assert.Equal(5467450.66, points.Last().preField, 2);
             Assert.Equal(new[] { "现货资金池 3604720.07", "订单资金池 2086975.20", "转期资金池 1673087.91" }, Ui.Do(() => pie.DataList.Select(s => s.Name + " " + s.value.ToString("f2")).ToArray()));

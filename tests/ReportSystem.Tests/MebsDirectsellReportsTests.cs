@@ -43,7 +43,7 @@ namespace ReportSystem.Tests
             Assert.Equal(shown + 1, Ui.Do(() => report.currentDgv.Rows.Count));
             Assert.Equal(total1, Convert.ToDouble(Ui.Total(report, column1)), 2);
             Assert.Equal(total2, Convert.ToDouble(Ui.Total(report, column2)), 2);
-            Assert.Equal(firstText, Ui.Do(() => report.currentDgv.Rows[0].Cells[textColumn].Value));
+            Assert.Equal(textColumn == "TradeDate" ? Ui.Day(firstText) : firstText, Ui.Do(() => report.currentDgv.Rows[0].Cells[textColumn].Value));
             Assert.DoesNotContain(Ui.Do(() => report.currentDgv.Columns.Cast<DataGridViewColumn>().Select(c => c.HeaderText).ToArray()), string.IsNullOrEmpty);
         }
 

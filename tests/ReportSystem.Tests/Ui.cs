@@ -1,7 +1,11 @@
 using System;
+using System.Globalization;
+using System.IO;
 using System.Linq;
+using System.Text.RegularExpressions;
 using System.Threading;
 using System.Windows.Forms;
+using System.Xml.Linq;
 using ReportSystem.ReportControl;
 using ReportSystem.VO;
 using Xunit;
@@ -14,13 +18,43 @@ namespace ReportSystem.Tests
     /// </summary>
     internal static class Ui
     {
-        internal const string From = "2026-11-16";
-        internal const string To = "2026-12-12";
+        /// <summary>
+        /// Whole weeks, in days, by which the sample records (2026-11-16 to 2026-12-12) beside the tests and the
+        /// tests' own dates are moved, so that the records end in the week before today, inside the date filter's
+        /// three months, whatever day the tests run.
+        /// </summary>
+        private static readonly int shift = (DateTime.Today.AddDays(-1) - new DateTime(2026, 12, 12)).Days / 7 * 7;
+
+        internal static readonly string From = Day("2026-11-16");
+        internal static readonly string To = Day("2026-12-12");
 
         private static readonly ReportForm form = Start();
 
+        /// <summary>A sample date (yyyy-MM-dd) moved as the records are.</summary>
+        internal static string Day(string date)
+        {
+            return DateTime.ParseExact(date, "yyyy-MM-dd", CultureInfo.InvariantCulture).AddDays(shift).ToString("yyyy-MM-dd");
+        }
+
+        /// <summary>Moves every date in the records beside the tests; each file keeps the days it was moved by.</summary>
+        private static void MoveRecords()
+        {
+            foreach (string path in Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ReportData"), "*.xml"))
+            {
+                XDocument records = XDocument.Load(path);
+                int moved = (int?)records.Root.Attribute("Moved") ?? 0;
+                foreach (XAttribute field in records.Root.Descendants().Attributes())
+                {
+                    field.Value = Regex.Replace(field.Value, @"\d{4}-\d{2}-\d{2}", d => DateTime.ParseExact(d.Value, "yyyy-MM-dd", CultureInfo.InvariantCulture).AddDays(shift - moved).ToString("yyyy-MM-dd"));
+                }
+                records.Root.SetAttributeValue("Moved", shift);
+                records.Save(path);
+            }
+        }
+
         private static ReportForm Start()
         {
+            MoveRecords();
             ReportForm started = null;
             ManualResetEvent ready = new ManualResetEvent(false);
             Thread thread = new Thread(() =>
@@ -85,14 +119,14 @@ namespace ReportSystem.Tests
         }
 
         /// <summary>Queries a report for the sample range and waits until its grid is filled.</summary>
-        internal static T Query<T>(string button, string key, string from = From, string to = To) where T : SubReportsAbstract
+        internal static T Query<T>(string button, string key, string from = null, string to = null) where T : SubReportsAbstract
         {
             T report = Report<T>(button, key);
             Do(() =>
             {
                 report.currentDgv.DataSource = null;
-                CommonConditionVO.dtpStart = from;
-                CommonConditionVO.dtpEnd = to;
+                CommonConditionVO.dtpStart = from ?? From;
+                CommonConditionVO.dtpEnd = to ?? To;
                 report.RefreshData(-1);
             });
             WaitFor(() => report.currentDgv.Rows.Count > 0, key + " rows");
