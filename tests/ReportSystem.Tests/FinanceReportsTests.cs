@@ -46,6 +46,45 @@ namespace ReportSystem.Tests
             Assert.Equal("4644547.16", Ui.Total(report, "期末余额"));
         }
 
+        /// <summary>
+        /// On the shown 总账明细 tab, queried with 查询, scrolled to the last columns (the image column is
+        /// the 16th) and queried again: the grid paints the columns rebuilt for the new answer.
+        /// </summary>
+        [Fact]
+        public void Funds_detail_queried_again_after_a_sideways_scroll_paints_its_rebuilt_columns()
+        {
+            FinanceFundsDetailReport report = Ui.Report<FinanceFundsDetailReport>("btnFinance", "FinanceFundsDetailReport");
+            Control view = Ui.Form.reportItems["btnFinance"];
+            DataGridView grid = report.currentDgv;
+            Func<object> query = () => Ui.Do(() =>
+            {
+                object shown = grid.DataSource;
+                report.LastFreshTime = DateTime.MinValue;
+                ((Button)view.Controls.Find("btnQuery", true).Single()).PerformClick();
+                return shown;
+            });
+            Ui.Do(() =>
+            {
+                TabControl tabs = Ui.Form.reportItems["btnFinance"].tabControlBase;
+                tabs.SelectedTab = tabs.TabPages["tabPageFinanceFundsDetailReport"];
+                ((DateTimePicker)view.Controls.Find("dtpStart", true).Single()).Value = DateTime.Parse(Ui.From);
+                ((DateTimePicker)view.Controls.Find("dtpEnd", true).Single()).Value = DateTime.Parse(Ui.To);
+            });
+            object before = query();
+            Ui.WaitFor(() => grid.DataSource != before && grid.Rows.Count > 0, "the first answer");
+            Ui.Paint(grid);
+            Ui.Do(() =>
+            {
+                // The user drags the horizontal scroll bar to its end.
+                ScrollBar bar = (ScrollBar)typeof(DataGridView).GetProperty("HorizontalScrollBar", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(grid);
+                bar.Value = bar.Maximum - bar.LargeChange + 1;
+                typeof(DataGridView).GetMethod("OnHScrollBarScroll", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { grid, new ScrollEventArgs(ScrollEventType.ThumbPosition, bar.Value) });
+            });
+            object first = query();
+            Ui.WaitFor(() => grid.DataSource != first && grid.Rows.Count > 0, "the second answer");
+            Ui.Paint(grid);
+        }
+
         [Fact]
         public void Funds_detail_image_opens_the_dates_panel_per_fund_pool()
         {

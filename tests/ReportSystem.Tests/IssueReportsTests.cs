@@ -57,5 +57,21 @@ namespace ReportSystem.Tests
             });
             Assert.Equal(new[] { "1066130007", "610003", "宁夏中宁枸杞", "000414,000416,000421,000423,000425,000427" }, shown);
         }
+
+        /// <summary>The pointer over the select-number cell of the totals row, a row of the view only, in either delivery tab.</summary>
+        [Theory]
+        [InlineData("btnIssue", "IssueCommodityDeliveryInfoReport")]
+        [InlineData("btnSale", "SaleCommodityDeliveryInfoReport")]
+        public void Pointer_over_the_totals_rows_select_number_cell_keeps_the_arrow(string button, string key)
+        {
+            SubReportsAbstract report = Ui.Query<SubReportsAbstract>(button, key);
+            MethodInfo enter = typeof(DataGridView).GetMethod("OnCellMouseEnter", BindingFlags.Instance | BindingFlags.NonPublic);
+            Cursor cursor = Ui.Do(() =>
+            {
+                enter.Invoke(report.currentDgv, new object[] { new DataGridViewCellEventArgs(report.currentDgv.Columns.Count - 1, report.currentDgv.Rows.Count - 1) });
+                return report.Cursor;
+            });
+            Assert.Equal(Cursors.Arrow, cursor);
+        }
     }
 }

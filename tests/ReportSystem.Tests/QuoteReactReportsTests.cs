@@ -13,20 +13,21 @@ namespace ReportSystem.Tests
         /// <summary>
         /// Each report of the Quote (报价) and React (现货应价) segments, queried for the sample range:
         /// the count of matching records, the rows on the first page plus the totals row, and two
-        /// totals summed over the records of the data files.
+        /// totals summed over the records of the data files; a funds report has no total of available
+        /// funds, so that cell stays blank.
         /// </summary>
         [Theory]
         [InlineData("btnQuote", "QuoteDeliveryInfoReport", 7, 8, "Quantity", 61, "DeliveryFee", 1926.49)]
-        [InlineData("btnQuote", "QuoteFundsInfoReport", 10, 11, "InOutFund", 125000.0, "TradeMargin", 1098217.90)]
+        [InlineData("btnQuote", "QuoteFundsInfoReport", 10, 11, "InOutFund", 125000.0, "TradeMargin", 1098217.90, "RealFund")]
         [InlineData("btnQuote", "QuoteHoldDetailInfoReport", 8, 9, "QutoHoldQuantity", 60, "HoldMoney", 1960571.0)]
         [InlineData("btnQuote", "QuoteOrderInfoReport", 36, 31, "OrderQuantity", 392, "FrozenMargin", 1043180.70)]
         [InlineData("btnQuote", "QuoteTradeDetailInfoReport", 12, 13, "Factorage", 3403.63, "MemberAddFactorage", 1361.45)]
         [InlineData("btnReact", "ReactDeliveryInfoReport", 7, 8, "Count", 74, "DeliveryAdvance", 62648.40)]
-        [InlineData("btnReact", "ReactFundsInfoReport", 10, 11, "InOutFund", 180000.0, "ContractPL", -3769.46)]
+        [InlineData("btnReact", "ReactFundsInfoReport", 10, 11, "InOutFund", 180000.0, "ContractPL", -3769.46, "RealFund")]
         [InlineData("btnReact", "ReactHoldDetailInfoReport", 8, 9, "ContractQuantity", 61, "ContractPL", -1276.0)]
         [InlineData("btnReact", "ReactOrderInfoReport", 36, 31, "OrderQuantity", 387, "FrozenContractMargin", 116847.10)]
         [InlineData("btnReact", "ReactTradeDetailInfoReport", 12, 13, "Factorage", 334.35, "MemberAddFactorage", 133.73)]
-        public void Report_shows_the_rows_and_totals_of_the_range(string button, string key, long count, int shown, string column1, double total1, string column2, double total2)
+        public void Report_shows_the_rows_and_totals_of_the_range(string button, string key, long count, int shown, string column1, double total1, string column2, double total2, string blank = null)
         {
             SubReportsAbstract report = Ui.Query<SubReportsAbstract>(button, key);
 
@@ -34,6 +35,10 @@ namespace ReportSystem.Tests
             Assert.Equal(shown, Ui.Do(() => report.currentDgv.Rows.Count));
             Assert.Equal(total1, Convert.ToDouble(Ui.Total(report, column1)), 2);
             Assert.Equal(total2, Convert.ToDouble(Ui.Total(report, column2)), 2);
+            if (blank != null)
+            {
+                Assert.Equal(DBNull.Value, Ui.Total(report, blank));
+            }
         }
 
         /// <summary>

@@ -78,7 +78,7 @@ namespace ReportSystem.Tests
         }
 
         [Fact]
-        public void Pager_buttons_ask_the_service_for_each_page()
+        public void Pager_buttons_ask_the_service_for_each_page_shown_from_its_first_row_and_an_empty_answer_counts_none()
         {
             MebsOrderInfoReport report = Ui.Query<MebsOrderInfoReport>("btnMebs", "MebsOrderInfoReport");
             Assert.Equal(36L, Ui.Do(() => report.currentDgvPage.TotalCount));
@@ -90,7 +90,12 @@ namespace ReportSystem.Tests
                 Ui.Do(() => Find<Button>(report.currentDgvPage, button).PerformClick());
                 Ui.WaitFor(() => report.currentDgvPage.PageIndex == index && report.currentDgv.Rows.Count == rows && Find<Button>(report.currentDgvPage, button).Enabled, button);
             };
+            // Page 1 scrolled to its end with the mouse wheel before the next page.
+            MethodInfo wheel = typeof(Control).GetMethod("OnMouseWheel", BindingFlags.Instance | BindingFlags.NonPublic);
+            Ui.Do(() => Enumerable.Range(0, 20).ToList().ForEach(i => wheel.Invoke(report.currentDgv, new object[] { new MouseEventArgs(MouseButtons.None, 0, 0, 0, -120) })));
             page("btnNextPage", 2, 7);
+            Ui.Paint(report.currentDgv);
+            Assert.True(Ui.Do(() => report.currentDgv.Rows[0].Displayed), "page 2 shown from its first row");
             string second = FirstOrder(report);
             Assert.NotEqual(first, second);
             Assert.Contains("2/2", Ui.Do(() => Find<Label>(report.currentDgvPage, "lblPageInfo").Text));
@@ -101,6 +106,15 @@ namespace ReportSystem.Tests
             Ui.Do(() => Find<TextBox>(report.currentDgvPage, "txtSearchPage").Text = "2");
             page("btnGo", 2, 7);
             Assert.Equal(second, FirstOrder(report));
+
+            // A day without orders: 没有查询到数据, and no records counted.
+            Ui.Do(() =>
+            {
+                CommonConditionVO.dtpStart = CommonConditionVO.dtpEnd = Ui.Day("2026-12-05");
+                report.RefreshData(-1);
+            });
+            Ui.WaitFor(() => Find<Label>(report.currentDgvPage, "lblDescription").Visible, "没有查询到数据");
+            Assert.Contains("共0条", Ui.Do(() => Find<Label>(report.currentDgvPage, "lblPageInfo").Text));
         }
 
         [Fact]

@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.Globalization;
 using System.IO;
 using System.Linq;
@@ -162,6 +163,18 @@ namespace ReportSystem.Tests
         private static System.Collections.Generic.IEnumerable<string> Texts(Control control)
         {
             return new[] { control.Text }.Concat(control.Controls.Cast<Control>().SelectMany(Texts));
+        }
+
+        /// <summary>Paints the control as the screen would; its rows then know whether they are shown.</summary>
+        internal static void Paint(Control control)
+        {
+            Do(() =>
+            {
+                using (Bitmap bitmap = new Bitmap(control.Width, control.Height))
+                {
+                    control.DrawToBitmap(bitmap, new Rectangle(Point.Empty, control.Size));
+                }
+            });
         }
 
         /// <summary>A cell of the grid's last row, the totals row.</summary>

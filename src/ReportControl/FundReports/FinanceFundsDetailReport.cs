@@ -195,6 +195,7 @@ namespace ReportSystem.ReportControl.FundReports
         private void AddColumns(List<string> columns)
         {
             currentDgv.AutoGenerateColumns = false;
+            currentDgv.DataSource = null;
             currentDgv.Columns.Clear();
             foreach (string col in columns)
             {

@@ -256,9 +256,6 @@ namespace ReportSystem.ReportControl.QuoteReports
                 newRow["IintCapital"] = String.Format("共{0}条", result.RecordCount);
                 newRow["InOutFund"] = result.TotalInOutFund;
                 newRow["RealTimeOpen"] = result.TotalRealTimeOpenFloatingDeficit;
-                // RealFund shows the same floating total as RealTimeOpen, not a separate total for
-                // that field.
-                newRow["RealFund"] = result.TotalRealTimeOpenFloatingDeficit;
                 newRow["HoldNetPL"] = result.TotalHoldNetPL;
                 newRow["ProfitLoss"] = result.TotalPL;
                 newRow["TradeMargin"] = result.TotalTradeMargin;

@@ -64,10 +64,7 @@ namespace ReportSystem.ReportControl.ReactReports
                 // as "共37条", instead of a capital amount.
                 view["IintCapital"] = string.Format("共{0}条", result.RecordCount);
                 view["InOutFund"] = result.TotalInOutFund;
-                // BuyBackPL and RealFund both take the same total, so that both columns show the
-                // same value in the totals row.
                 view["BuyBackPL"] = result.TotalRealTimeOpenFloatingDeficit;
-                view["RealFund"] = result.TotalRealTimeOpenFloatingDeficit;
                 view["ContractPL"] = result.TotalHoldNetPL;
                 view["ProfitLoss"] = result.TotalPL;
                 view["OccupMargin"] = result.TotalTradeMargin;

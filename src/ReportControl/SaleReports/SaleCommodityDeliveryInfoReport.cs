@@ -595,7 +595,7 @@ namespace ReportSystem.ReportControl.SaleReports
                 // The hand cursor appears only on rows carrying the same label that receives the
                 // SelectNo icon.
                 string state = ResourceFields.IssueDeliverySelectNo[0];
-                if (state == dataView.Table.Rows[e.RowIndex]["IsSelectionNumerical"])
+                if (state == dataView[e.RowIndex]["IsSelectionNumerical"])
                 {
                     this.Cursor = Cursors.Hand;
                 }

@@ -2,6 +2,7 @@
 // A plain DataGridView that also carries the style settings the report code gives it
 // (scroll bar styles, column border colour). The grid keeps its own built-in scroll bars;
 // scrollH/scrollV only hold the settings made on them.
+using System;
 using System.Drawing;
 using System.Windows.Forms;
 using OwnDrawControl.Zenvovel.Control.MyScrollH;
@@ -25,6 +26,16 @@ namespace OwnDrawControl.Zenvovel.Control.MyDataGridView
         {
             ColumnBorderColor = Color.Empty;
             ScrollBars = ScrollBars.Both;
+        }
+
+        /// <summary>
+        /// Shows newly bound rows from the first one: Mono's grid keeps the old vertical scroll position
+        /// and, at its next layout, would hide the first rows of the new ones.
+        /// </summary>
+        protected override void OnDataSourceChanged(EventArgs e)
+        {
+            base.OnDataSourceChanged(e);
+            VerticalScrollBar.Value = 0;
         }
 
         /// <summary>Colour of the lines between column headers.</summary>

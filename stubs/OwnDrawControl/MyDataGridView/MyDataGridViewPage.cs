@@ -183,7 +183,10 @@ namespace OwnDrawControl.Zenvovel.Control.MyDataGridView
             get { return txtSearchPage.Text; }
         }
 
-        /// <summary>The rows shown; bound to dgvDefine.</summary>
+        /// <summary>
+        /// The rows shown; bound to dgvDefine. A view with no rows also sets TotalCount to 0, since the
+        /// reports set it only when rows came back.
+        /// </summary>
         public DataView DataSource
         {
             get { return dataSource; }
@@ -191,6 +194,10 @@ namespace OwnDrawControl.Zenvovel.Control.MyDataGridView
             {
                 dataSource = value;
                 dgvDefine.DataSource = value;
+                if (value != null && value.Count == 0)
+                {
+                    TotalCount = 0;
+                }
                 SetDescriptionLocation();
                 ReSetSizes?.Invoke(this, EventArgs.Empty);
             }
