@@ -34,7 +34,12 @@ namespace ReportSystem.Tests
         /// <summary>A sample date (yyyy-MM-dd) moved as the records are.</summary>
         internal static string Day(string date)
         {
-            return DateTime.ParseExact(date, "yyyy-MM-dd", CultureInfo.InvariantCulture).AddDays(shift).ToString("yyyy-MM-dd");
+            return Moved(date, shift);
+        }
+
+        private static string Moved(string date, int days)
+        {
+            return DateTime.ParseExact(date, "yyyy-MM-dd", CultureInfo.InvariantCulture).AddDays(days).ToString("yyyy-MM-dd");
         }
 
         /// <summary>Moves every date in the records beside the tests; each file keeps the days it was moved by.</summary>
@@ -46,7 +51,7 @@ namespace ReportSystem.Tests
                 int moved = (int?)records.Root.Attribute("Moved") ?? 0;
                 foreach (XAttribute field in records.Root.Descendants().Attributes())
                 {
-                    field.Value = Regex.Replace(field.Value, @"\d{4}-\d{2}-\d{2}", d => DateTime.ParseExact(d.Value, "yyyy-MM-dd", CultureInfo.InvariantCulture).AddDays(shift - moved).ToString("yyyy-MM-dd"));
+                    field.Value = Regex.Replace(field.Value, @"\d{4}-\d{2}-\d{2}", d => Moved(d.Value, shift - moved));
                 }
                 records.Root.SetAttributeValue("Moved", shift);
                 records.Save(path);
@@ -120,14 +125,14 @@ namespace ReportSystem.Tests
         }
 
         /// <summary>Queries a report for the sample range and waits until its grid is filled.</summary>
-        internal static T Query<T>(string button, string key, string from = null, string to = null) where T : SubReportsAbstract
+        internal static T Query<T>(string button, string key) where T : SubReportsAbstract
         {
             T report = Report<T>(button, key);
             Do(() =>
             {
                 report.currentDgv.DataSource = null;
-                CommonConditionVO.dtpStart = from ?? From;
-                CommonConditionVO.dtpEnd = to ?? To;
+                CommonConditionVO.dtpStart = From;
+                CommonConditionVO.dtpEnd = To;
                 report.RefreshData(-1);
             });
             WaitFor(() => report.currentDgv.Rows.Count > 0, key + " rows");
