@@ -58,7 +58,11 @@ namespace ReportSystem.Tests
             Assert.Equal(new[] { "1066130007", "610003", "宁夏中宁枸杞", "000414,000416,000421,000423,000425,000427" }, shown);
         }
 
-        /// <summary>The pointer over the select-number cell of the totals row, a row of the view only, in either delivery tab.</summary>
+        /// <summary>
+        /// The pointer over the select-number cell of the totals row, a row of the view only, in either delivery tab;
+        /// then of the blank row the grid adds below it once the current cell has been on the totals row and back,
+        /// and of a row whose numbers are chosen.
+        /// </summary>
         [Theory]
         [InlineData("btnIssue", "IssueCommodityDeliveryInfoReport")]
         [InlineData("btnSale", "SaleCommodityDeliveryInfoReport")]
@@ -66,12 +70,23 @@ namespace ReportSystem.Tests
         {
             SubReportsAbstract report = Ui.Query<SubReportsAbstract>(button, key);
             MethodInfo enter = typeof(DataGridView).GetMethod("OnCellMouseEnter", BindingFlags.Instance | BindingFlags.NonPublic);
-            Cursor cursor = Ui.Do(() =>
+            Func<int, Cursor> over = row =>
             {
-                enter.Invoke(report.currentDgv, new object[] { new DataGridViewCellEventArgs(report.currentDgv.Columns.Count - 1, report.currentDgv.Rows.Count - 1) });
+                enter.Invoke(report.currentDgv, new object[] { new DataGridViewCellEventArgs(report.currentDgv.Columns.Count - 1, row) });
                 return report.Cursor;
+            };
+            Cursor[] cursors = Ui.Do(() =>
+            {
+                DataGridView grid = report.currentDgv;
+                Cursor totals = over(grid.Rows.Count - 1);
+                int rows = grid.Rows.Count;
+                grid.CurrentCell = grid.Rows[rows - 1].Cells[0];
+                grid.CurrentCell = grid.Rows[0].Cells[0];
+                Assert.Equal(rows + 1, grid.Rows.Count);
+                int chosen = grid.Rows.Cast<DataGridViewRow>().First(r => "已选号".Equals(r.Cells["IsSelectionNumerical"].Value)).Index;
+                return new[] { totals, over(grid.Rows.Count - 1), over(chosen) };
             });
-            Assert.Equal(Cursors.Arrow, cursor);
+            Assert.Equal(new[] { Cursors.Arrow, Cursors.Arrow, Cursors.Hand }, cursors);
         }
     }
 }

@@ -84,8 +84,7 @@ namespace ReportSystem.ReportControl.DirectsellReports
                 this.Visible = true;
                 DataView dataView = new DataView(dataSet.Tables[0]);
 
-                // The total count and the totals row are set only when rows exist; on an empty
-                // result TotalCount keeps its previous value.
+                // The total count and the totals row are set only when rows exist.
                 if (dataView != null && dataView.Count > 0 && tempResp != null)
                 {
                     // TotalCount is the server's full record count, not the rows on this page, so

@@ -91,8 +91,7 @@ namespace ReportSystem.ReportControl.DirectsellReports
                 this.Visible = true;
                 DataView dataView = new DataView(dataSet.Tables[0]);
 
-                // Count and totals are set only for a non-empty result; otherwise TotalCount keeps
-                // its previous value.
+                // Count and totals are set only for a non-empty result.
                 if (dataView != null && dataView.Count > 0 && tempResp != null)
                 {
                     dgvMebsFundsInfoReport.TotalCount = tempResp.Result.RecordCount;

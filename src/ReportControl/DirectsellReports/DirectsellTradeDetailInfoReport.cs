@@ -85,7 +85,7 @@ namespace ReportSystem.ReportControl.DirectsellReports
                 DataView dataView = new DataView(dataSet.Tables[0]);
 
                 // The totals row and server total count are only set when at least one data row
-                // exists; an empty page keeps the previous TotalCount.
+                // exists.
                 if (dataView != null && dataView.Count > 0 && devo != null)
                 {
                     // TotalCount is the server-wide record count, not the rows on this page, so

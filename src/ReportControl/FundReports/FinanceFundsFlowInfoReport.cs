@@ -106,7 +106,7 @@ namespace ReportSystem.ReportControl.FundReports
                 Visible = true;
                 var dataView = new DataView(dataSet.Tables[0]);
                 // The totals row is added only when at least one row came back, so an empty page
-                // shows no totals and TotalCount is not updated.
+                // shows no totals.
                 if ((dataView.Count > 0) && (response != null))
                 {
                     dgvFinanceFundsFlowInfoReport.TotalCount = response.Result.TotalCount;

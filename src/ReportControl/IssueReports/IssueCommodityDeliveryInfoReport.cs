@@ -359,7 +359,7 @@ namespace ReportSystem.ReportControl.IssueReports
             {
                 // Shows a hand cursor only over the last column of rows marked with the same
                 // reference as the lookup entry, matching the rows that got the SelectNo image.
-                if ((this.dgvIssueCommodityDeliveryInfoReport.dgvDefine.DataSource as DataView)[e.RowIndex]["IsSelectionNumerical"] == (object)ReportSystem.Library.ResourceFields.IssueDeliverySelectNo[0])
+                if (this.dgvIssueCommodityDeliveryInfoReport.dgvDefine.Rows[e.RowIndex].Cells["IsSelectionNumerical"].Value == (object)ReportSystem.Library.ResourceFields.IssueDeliverySelectNo[0])
                 {
                     this.Cursor = Cursors.Hand;
                 }

@@ -76,7 +76,7 @@ namespace ReportSystem.ReportControl.IssueReports
                 this.Visible = true;
                 DataView dataView = new DataView(this.dataSet.Tables[0]);
                 // The total count and totals row are set only when at least one row came back, so
-                // an empty result shows no totals row and leaves the previous TotalCount.
+                // an empty result shows no totals row.
                 if (dataView != null && dataView.Count > 0)
                 {
                     if (resp != null)

@@ -84,8 +84,7 @@ namespace ReportSystem.ReportControl.MebsReports
                 this.Visible = true;
                 DataView dv = new DataView(dataSet.Tables[0]);
                 // The totals row and total count are applied only when there are data rows and a
-                // Result block. Otherwise the grid shows the empty table and keeps its previous
-                // TotalCount.
+                // Result block. Otherwise the grid shows the empty table.
                 if (dv.Count > 0 && null != resp.Result)
                 {
                     dgvMebsOrderInfoReport.TotalCount = resp.Result.RecordCount;

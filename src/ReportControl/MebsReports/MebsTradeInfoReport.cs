@@ -88,8 +88,7 @@ namespace ReportSystem.ReportControl.MebsReports
             {
                 Visible = true;
                 DataView dataView = new DataView(dataSet.Tables[0]);
-                // TotalCount and the total row are set only when this page has rows; an empty
-                // result keeps the previous TotalCount.
+                // TotalCount and the total row are set only when this page has rows.
                 if (dataView != null && dataView.Count > 0 && resp != null)
                 {
                     dgvMebsTradeInfoReport.TotalCount = resp.Result.RecordCount;

@@ -92,7 +92,7 @@ namespace ReportSystem.ReportControl.QuoteReports
 
                 DataView dataView = new DataView(this.dataSet.Tables[0]);
                 // The totals row and record count are set only when at least one data row exists;
-                // an empty reply binds an empty view and leaves TotalCount as it was.
+                // an empty reply binds an empty view.
                 if (dataView != null && dataView.Count > 0 && resp != null)
                 {
                     // TotalCount is the server's count across all pages, not the rows in this

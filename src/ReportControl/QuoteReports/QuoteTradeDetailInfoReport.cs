@@ -96,7 +96,7 @@ namespace ReportSystem.ReportControl.QuoteReports
 
                     DataView dataView = new DataView(this.dataSet.Tables[0]);
                     // The totals row and record count are set only when there is at least one data
-                    // row; an empty reply binds an empty view and leaves TotalCount unchanged.
+                    // row; an empty reply binds an empty view.
                     if (dataView != null && dataView.Count > 0 && resp != null)
                     {
                         // TotalCount is the server's record count across all pages, used by the

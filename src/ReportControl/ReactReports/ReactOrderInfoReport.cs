@@ -80,8 +80,7 @@ namespace ReportSystem.ReportControl.ReactReports
             {
                 this.Visible = true;
                 DataView dataView = new DataView(dataSet.Tables[0]);
-                // The totals row and TotalCount are set only when at least one data row exists. On
-                // an empty page TotalCount keeps its previous value.
+                // The totals row and TotalCount are set only when at least one data row exists.
                 if (dataView != null && dataView.Count > 0 && resp != null)
                 {
                     // RecordCount is the count over all pages, not just this page, and the pager

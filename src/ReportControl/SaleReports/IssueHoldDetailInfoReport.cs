@@ -75,8 +75,7 @@ namespace ReportSystem.ReportControl.SaleReports
             {
                 Visible = true;
                 DataView dataView = new DataView(dataSet.Tables[0]);
-                // The total row and TotalCount are set only for a non-empty page; an empty result
-                // keeps the previous TotalCount.
+                // The total row and TotalCount are set only for a non-empty page.
                 if (dataView != null && dataView.Count > 0 && resp != null)
                 {
                     dgvIssueHoldDetailInfoReport.TotalCount = resp.Result.RecordCount;

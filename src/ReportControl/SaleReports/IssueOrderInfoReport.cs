@@ -67,7 +67,7 @@ namespace ReportSystem.ReportControl.SaleReports
                 this.Visible = true;
                 DataView dataView = new DataView(dataSet.Tables[0]);
                 // The totals row is added only when data rows exist and rep.Result is present. An
-                // empty result keeps the earlier TotalCount and shows no totals row.
+                // empty result shows no totals row.
                 if (dataView.Count > 0 && rep.Result != null)
                 {
                     dgvIssueOrderInfoReport.TotalCount = rep.Result.RecordCount;

@@ -74,7 +74,7 @@ namespace ReportSystem.ReportControl.SaleReports
                 DataView dataView = new DataView(this.dataSet.Tables[0]);
 
                 // The total count and totals row are set only when there are rows; on an empty
-                // page TotalCount keeps its earlier value and no totals row is added.
+                // page no totals row is added.
                 if (dataView != null && dataView.Count > 0 && ratioassignReportQueryResponseVO != null)
                 {
                     dgvIssueRatioAssignOrderInfoReport.TotalCount = ratioassignReportQueryResponseVO.Result.RecordCount;

@@ -591,11 +591,10 @@ namespace ReportSystem.ReportControl.SaleReports
             if (e.ColumnIndex >= 0 && e.RowIndex >= 0 && e.ColumnIndex
                 == this.dgvSaleCommodityDeliveryInfoReport.dgvDefine.Columns.Count - 1)
             {
-                DataView dataView = this.dgvSaleCommodityDeliveryInfoReport.dgvDefine.DataSource as DataView;
                 // The hand cursor appears only on rows carrying the same label that receives the
                 // SelectNo icon.
                 string state = ResourceFields.IssueDeliverySelectNo[0];
-                if (state == dataView[e.RowIndex]["IsSelectionNumerical"])
+                if (state == this.dgvSaleCommodityDeliveryInfoReport.dgvDefine.Rows[e.RowIndex].Cells["IsSelectionNumerical"].Value)
                 {
                     this.Cursor = Cursors.Hand;
                 }

@@ -77,8 +77,7 @@ namespace ReportSystem.ReportControl.SaleReports
             {
                 this.Visible = true;
                 DataView dataView = new DataView(dataSet.Tables[0]);
-                // With no rows, neither TotalCount nor the totals row is set, so TotalCount keeps
-                // whatever the previous query left.
+                // With no rows, neither TotalCount nor the totals row is set.
                 if (dataView != null && dataView.Count > 0 && resp != null)
                 {
                     // The total comes from the response's RecordCount, not from the rows shown on

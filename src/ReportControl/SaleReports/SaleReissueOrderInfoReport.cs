@@ -77,8 +77,7 @@ namespace ReportSystem.ReportControl.SaleReports
             {
                 this.Visible = true;
                 DataView dataView = new DataView(dataSet.Tables[0]);
-                // An empty page sets neither TotalCount nor the totals row, so TotalCount keeps
-                // its previous value.
+                // An empty page sets neither TotalCount nor the totals row.
                 if (dataView != null && dataView.Count > 0 && resp != null)
                 {
                     // This comes from the response's RecordCount, not from the number of rows on

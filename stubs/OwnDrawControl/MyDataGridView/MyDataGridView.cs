@@ -38,6 +38,19 @@ namespace OwnDrawControl.Zenvovel.Control.MyDataGridView
             VerticalScrollBar.Value = 0;
         }
 
+        /// <summary>
+        /// Shows the parent's cursor over the cells, such as the hand a report sets over a clickable cell:
+        /// Mono's grid sets its own cursor to Default on each move, before the cell events that the reports handle.
+        /// </summary>
+        protected override void OnMouseMove(MouseEventArgs e)
+        {
+            base.OnMouseMove(e);
+            if (Cursor == Cursors.Default && Parent != null && HitTest(e.X, e.Y).Type == DataGridViewHitTestType.Cell)
+            {
+                Cursor = Parent.Cursor;
+            }
+        }
+
         /// <summary>Colour of the lines between column headers.</summary>
         public Color ColumnBorderColor { get; set; }
 
