@@ -261,9 +261,13 @@ namespace ReportSystem.ReportControl.MebsReports
             {
                 System.Net.HttpWebRequest DownloadRequest = (System.Net.HttpWebRequest)System.Net.HttpWebRequest.Create(StrUrl);
 
-                // This first response is used only to read ContentLength; the data itself comes
-                // from a second GetResponse after the range header is added.
-                long SPlashLength = DownloadRequest.GetResponse().ContentLength;
+                // A separate request is used only to read ContentLength; the data itself comes
+                // from DownloadRequest after the range header is added.
+                long SPlashLength;
+                using (System.Net.WebResponse probeResponse = System.Net.HttpWebRequest.Create(StrUrl).GetResponse())
+                {
+                    SPlashLength = probeResponse.ContentLength;
+                }
 
                 if (System.IO.File.Exists(StrFileName))
                 {
