@@ -66,7 +66,10 @@ namespace UserMessageView.SelfControl
         protected override void OnPaint(PaintEventArgs pe)
         {
             base.OnPaint(pe);
-            Font = SysFont.GetFont(EFontSize.Sixteen, CreateGraphics());
+            using (Graphics fontGraphics = CreateGraphics())
+            {
+                Font = SysFont.GetFont(EFontSize.Sixteen, fontGraphics);
+            }
             // Wraps the text to the body width less 10 pixels, which leaves room for the 3-pixel
             // left offset and a right margin.
             SizeF strSizeT = pe.Graphics.MeasureString(Text, Font, BodyBounds.Width - 10);
@@ -83,8 +86,10 @@ namespace UserMessageView.SelfControl
         protected override void OnResize(System.EventArgs e)
         {
             base.OnResize(e);
-            Graphics g = Graphics.FromHwnd(Handle);
-            CustomPaint(g);
+            using (Graphics g = Graphics.FromHwnd(Handle))
+            {
+                CustomPaint(g);
+            }
         }
 
         private void CustomPaint(Graphics g)
@@ -96,26 +101,34 @@ namespace UserMessageView.SelfControl
             catch
             {
             }
-            finally
-            {
-                g.Dispose();
-            }
         }
 
 
 
         protected void OnPaintBody(Graphics g)
         {
-            Font = SysFont.GetFont(EFontSize.Sixteen, CreateGraphics());
-            g.FillRectangle(new SolidBrush(BackColor), BodyBounds);
+            using (Graphics fontGraphics = CreateGraphics())
+            {
+                Font = SysFont.GetFont(EFontSize.Sixteen, fontGraphics);
+            }
+            using (SolidBrush backBrush = new SolidBrush(BackColor))
+            {
+                g.FillRectangle(backBrush, BodyBounds);
+            }
             // Empty Text shows the light-gray placeholder prompt instead of nothing.
             if (Text.Length < 1)
             {
-                g.DrawString("请输入要显示文本", Font, new SolidBrush(Color.LightGray), _RectContext, format);
+                using (SolidBrush promptBrush = new SolidBrush(Color.LightGray))
+                {
+                    g.DrawString("请输入要显示文本", Font, promptBrush, _RectContext, format);
+                }
             }
             else
             {
-                g.DrawString(Text, Font, new SolidBrush(ForeColor), _RectContext, format);
+                using (SolidBrush textBrush = new SolidBrush(ForeColor))
+                {
+                    g.DrawString(Text, Font, textBrush, _RectContext, format);
+                }
             }
         }
     }
