@@ -80,8 +80,8 @@ namespace ReportSystem.ReportControl
         /// </summary>
         internal void btnLastPage_Click(object sender, EventArgs e)
         {
-            this.currentDgvPage.PageIndex -= (long) 1;
-            if (this.currentDgvPage.PageIndex <= ((long) 0))
+            this.currentDgvPage.PageIndex -= 1;
+            if (this.currentDgvPage.PageIndex <= 0)
             {
                 this.currentDgvPage.PageIndex = 1L;
             }
@@ -94,7 +94,7 @@ namespace ReportSystem.ReportControl
         /// </summary>
         internal void btnNextPage_Click(object sender, EventArgs e)
         {
-            this.currentDgvPage.PageIndex += (long) 1;
+            this.currentDgvPage.PageIndex += 1;
             if (this.currentDgvPage.PageIndex > this.currentDgvPage.PageCount)
             {
                 this.currentDgvPage.PageIndex = this.currentDgvPage.PageCount;
@@ -184,8 +184,8 @@ namespace ReportSystem.ReportControl
 
         protected void InitContextMenuStrip(ContextMenuStrip cms)
         {
-            ToolStripMenuItem item = new ToolStripMenuItem(ResourceFields.ShowItems);
-            cms.Items.Add(item);
+            ToolStripMenuItem showItemsMenu = new ToolStripMenuItem(ResourceFields.ShowItems);
+            cms.Items.Add(showItemsMenu);
             foreach (KeyValuePair<string, ColItemInfo> pair in this.dicColumnInfo)
             {
                 ColItemInfo info = this.dicColumnInfo[pair.Key];
@@ -195,27 +195,27 @@ namespace ReportSystem.ReportControl
                 {
                     // The item name is the column key, which is what ShowDataGridViewItems uses to
                     // find the column.
-                    ToolStripMenuItem item2 = new ToolStripMenuItem(Config.resourceManager.GetString(pair.Key), null, null, pair.Key);
-                    item.DropDownItems.Add(item2);
+                    ToolStripMenuItem columnItem = new ToolStripMenuItem(Config.resourceManager.GetString(pair.Key), null, null, pair.Key);
+                    showItemsMenu.DropDownItems.Add(columnItem);
                     if (info.DisplayType == 0)
                     {
-                        item2.Checked = true;
+                        columnItem.Checked = true;
                     }
                     else
                     {
-                        item2.Checked = false;
+                        columnItem.Checked = false;
                     }
-                    item2.Click += new EventHandler(this.StripMenuItems_Click);
+                    columnItem.Click += new EventHandler(this.StripMenuItems_Click);
                 }
             }
-            ToolStripMenuItem item3 = new ToolStripMenuItem(ResourceFields.SaveTablePlot);
-            cms.Items.Add(item3);
-            item3.Click += new EventHandler(this.SavePlot_Click);
-            ToolStripMenuItem item4 = new ToolStripMenuItem(ResourceFields.DataExport);
-            cms.Items.Add(item4);
-            ToolStripMenuItem item5 = new ToolStripMenuItem(ResourceFields.ExportToXLS, null, null, "XLS");
-            item4.DropDownItems.Add(item5);
-            item5.Click += new EventHandler(this.Export_Click);
+            ToolStripMenuItem saveLayoutItem = new ToolStripMenuItem(ResourceFields.SaveTablePlot);
+            cms.Items.Add(saveLayoutItem);
+            saveLayoutItem.Click += new EventHandler(this.SavePlot_Click);
+            ToolStripMenuItem exportItem = new ToolStripMenuItem(ResourceFields.DataExport);
+            cms.Items.Add(exportItem);
+            ToolStripMenuItem xlsItem = new ToolStripMenuItem(ResourceFields.ExportToXLS, null, null, "XLS");
+            exportItem.DropDownItems.Add(xlsItem);
+            xlsItem.Click += new EventHandler(this.Export_Click);
         }
 
         /// <summary>
@@ -224,11 +224,11 @@ namespace ReportSystem.ReportControl
         /// </summary>
         protected void InitFundContextMenuStrip(ContextMenuStrip cms)
         {
-            ToolStripMenuItem item = new ToolStripMenuItem(ResourceFields.DataExport);
-            cms.Items.Add(item);
-            ToolStripMenuItem item2 = new ToolStripMenuItem(ResourceFields.ExportToXLS, null, null, "XLS");
-            item.DropDownItems.Add(item2);
-            item2.Click += new EventHandler(this.Export_Click);
+            ToolStripMenuItem exportItem = new ToolStripMenuItem(ResourceFields.DataExport);
+            cms.Items.Add(exportItem);
+            ToolStripMenuItem xlsItem = new ToolStripMenuItem(ResourceFields.ExportToXLS, null, null, "XLS");
+            exportItem.DropDownItems.Add(xlsItem);
+            xlsItem.Click += new EventHandler(this.Export_Click);
         }
 
         private void InitializeComponent()
