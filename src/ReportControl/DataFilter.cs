@@ -134,7 +134,7 @@ namespace ReportSystem.ReportControl
                 if (dtNow.DayOfWeek == DayOfWeek.Sunday)
                 {
                     this.dtpStart.Value = dtNow.AddDays(-13);
-                    this.dtpEnd.Value = dtNow.AddDays(-(int)7);
+                    this.dtpEnd.Value = dtNow.AddDays(-7);
                 }
                 else
                 {
