@@ -306,9 +306,6 @@ namespace ReportSystem.ReportControl.MebsReports
                     fs.Write(b_array, 0, dSize);
            
                     dSize = input.Read(b_array, 0, 1024);
-
-                    long tl = fs.Length;
-
                 }
 
                 fs.Close();
