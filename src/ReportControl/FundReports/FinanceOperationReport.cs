@@ -665,7 +665,7 @@ namespace ReportSystem.ReportControl.FundReports
             vo.subData = dataFirst.subData;
             foreach (OwnDrawControl.Zenvovel.ReportControl.MyPieChart.DataVO dataVo in dataSec.subData)
             {
-                bool flage = false;
+                bool found = false;
                 foreach (OwnDrawControl.Zenvovel.ReportControl.MyPieChart.DataVO dataVoFirst in vo.subData)
                 {
                     if (dataVoFirst.Name == dataVo.Name)
@@ -673,11 +673,11 @@ namespace ReportSystem.ReportControl.FundReports
                         // A matching sub-item takes the second value. For example, 800 then 500
                         // leaves 500. Unmatched sub-items from the second slice are appended.
                         dataVoFirst.value = dataVo.value;
-                        flage = true;
+                        found = true;
                         break;
                     }
                 }
-                if (!flage)
+                if (!found)
                 {
                     vo.subData.Add(dataVo);
                 }
