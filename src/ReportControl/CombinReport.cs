@@ -602,6 +602,10 @@ namespace ReportSystem.ReportControl
             count = 0;
             for (int i = pnlFinance.Controls.Count - 1; i >= 0; i--)
             {
+                if (!this.pnlFinance.Visible)
+                {
+                    break;
+                }
                 MyCheckBox chb = pnlFinance.Controls[i] as MyCheckBox;
                 GetFormInstance(chb);
             }

@@ -89,7 +89,8 @@ namespace ReportSystem.Tests
         [Fact]
         public void Query_fills_the_checked_reports_of_several_segments_stacked_with_data_first_each_capped()
         {
-            SubReportsAbstract[] shown = Query(Combin());
+            CombinReport combin = Combin();
+            SubReportsAbstract[] shown = Query(combin);
 
             Assert.True(Ui.Do(() => Ui.Form.IsCombin()));
             Assert.Equal(Checked.OrderBy(n => n), shown.Select(r => r.Name).OrderBy(n => n));
@@ -106,6 +107,18 @@ namespace ReportSystem.Tests
             AssertRows(shown.Single(r => r.Name == "SaleHoldSumInfoReport"), 2, "SaleHoldQuantity", 1057m, "SaleHoldMoney", 283904.19m);
             Assert.Equal(20, Ui.Do(() => shown.Single(r => r.Name == "1").currentDgvPage.TotalCount));
             Assert.Equal("现货资金池流水", Ui.Do(() => shown.Single(r => r.Name == "1").formName));
+
+            // With the finance system switched off its panel is hidden, and the pool checked there is not queried.
+            Control finance = Ui.Do(() => Find<Control>(combin, "pnlFinance"));
+            Ui.Do(() => finance.Visible = false);
+            try
+            {
+                Assert.Equal(Checked.Where(n => n != "1").OrderBy(n => n), Query(combin).Select(r => r.Name).OrderBy(n => n));
+            }
+            finally
+            {
+                Ui.Do(() => finance.Visible = true);
+            }
         }
 
         [Fact]

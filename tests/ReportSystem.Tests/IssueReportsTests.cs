@@ -1,8 +1,11 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using ReportSystem.ReportControl;
+using ReportSystem.ReportControl.SaleReports;
 using Xunit;
 
 namespace ReportSystem.Tests
@@ -39,6 +42,44 @@ namespace ReportSystem.Tests
             Assert.Equal("共" + count + "条", Ui.Total(report, countColumn));
             Assert.Equal(total1, Convert.ToDouble(Ui.Total(report, column1)), 2);
             Assert.Equal(total2, Convert.ToDouble(Ui.Total(report, column2)), 2);
+        }
+
+        /// <summary>A layout without one of the totalled columns, as the rows allow: the report still fills, with the other totals.</summary>
+        [Fact]
+        public void Hold_detail_fills_with_a_layout_that_leaves_out_a_totalled_column()
+        {
+            const string key = "IssueHoldDetailInfoReport";
+            string ini = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ReportModule", "Config", "ReportItems", key + ".ini");
+            string layout = File.ReadAllText(ini);
+            SubReportsAbstract shipped = Ui.Report<SubReportsAbstract>("btnIssue", key);
+            ReportAbstract view = Ui.Do(() => Ui.Form.reportItems["btnIssue"]);
+            SubReportsAbstract lean = null;
+            try
+            {
+                File.WriteAllText(ini, Regex.Replace(layout, @"HoldMoney=.*\n?", ""));
+                Ui.Do(() =>
+                {
+                    lean = new IssueHoldDetailInfoReport { reportForm = Ui.Form };
+                    shipped.Parent.Controls.Add(lean);
+                    view.reportControls[key] = lean;
+                });
+                Assert.Same(lean, Ui.Query<SubReportsAbstract>("btnIssue", key));
+                Assert.False(Ui.Do(() => lean.currentDgv.Columns.Contains("HoldMoney")));
+                Assert.Equal(7, Ui.Do(() => lean.currentDgv.Rows.Count));
+                Assert.Equal(880, Convert.ToDouble(Ui.Total(lean, "BuyQuantity")));
+            }
+            finally
+            {
+                File.WriteAllText(ini, layout);
+                Ui.Do(() =>
+                {
+                    view.reportControls[key] = shipped;
+                    if (lean != null)
+                    {
+                        lean.Dispose();
+                    }
+                });
+            }
         }
 
         [Fact]

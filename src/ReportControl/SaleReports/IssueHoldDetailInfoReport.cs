@@ -186,16 +186,33 @@ namespace ReportSystem.ReportControl.SaleReports
             {
                 // Row added through the view, placed after the data rows.
                 DataRowView dataRowView = dataView.AddNew();
+                DataColumnCollection columns = dataView.Table.Columns;
                 dataRowView[ResourceKey.CommodityID] = ResourceFields.Totalize;
                 // Record count is the server's full count, not this page's, e.g. "共57条" on a
                 // 10-row page.
-                dataRowView[ResourceKey.CommodityName] = string.Format("共{0}条", result.RecordCount);
+                if (columns.Contains(ResourceKey.CommodityName))
+                {
+                    dataRowView[ResourceKey.CommodityName] = string.Format("共{0}条", result.RecordCount);
+                }
                 // The sums come from the server's result for the whole query, not from adding up
-                // the rows on this page.
-                dataRowView[ResourceKey.BuyQuantity] = result.WarehouseTotalQuantity;
-                dataRowView[ResourceKey.HoldQty] = result.HoldTotalQuantity;
-                dataRowView[ResourceKey.SettlementQuantity] = result.SettlementTotalQuantity;
-                dataRowView[ResourceKey.HoldMoney] = result.HoldTotalMoney;
+                // the rows on this page. Like the data rows, each is written only where the layout
+                // has its column.
+                if (columns.Contains(ResourceKey.BuyQuantity))
+                {
+                    dataRowView[ResourceKey.BuyQuantity] = result.WarehouseTotalQuantity;
+                }
+                if (columns.Contains(ResourceKey.HoldQty))
+                {
+                    dataRowView[ResourceKey.HoldQty] = result.HoldTotalQuantity;
+                }
+                if (columns.Contains(ResourceKey.SettlementQuantity))
+                {
+                    dataRowView[ResourceKey.SettlementQuantity] = result.SettlementTotalQuantity;
+                }
+                if (columns.Contains(ResourceKey.HoldMoney))
+                {
+                    dataRowView[ResourceKey.HoldMoney] = result.HoldTotalMoney;
+                }
             }
         }
 

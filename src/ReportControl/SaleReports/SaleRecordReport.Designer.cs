@@ -72,8 +72,8 @@ namespace ReportSystem.ReportControl.SaleReports
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.Controls.Add(this.lbSaleRecord);
             this.Controls.Add(this.dgvSaleRecordReport);
+            this.Controls.Add(this.lbSaleRecord);
             this.Name = "SaleRecordReport";
             this.Size = new System.Drawing.Size(669, 277);
             this.ResumeLayout(false);
